@@ -121,6 +121,27 @@ namespace VSTimeSliderExLib {
         [System.Runtime.InteropServices.DispIdAttribute(41)]
         [System.Runtime.InteropServices.PreserveSigAttribute()]
         uint FindObject(int x, int y);
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        uint Pos { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        uint ZoomWindowSize { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        uint ZoomWindowPos { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        uint PageSize { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(26)]
+        ushort Style { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(28)]
+        int SelectedIndex { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(31)]
+        uint BackColor { get; set; }
     }
 
     /// <summary>

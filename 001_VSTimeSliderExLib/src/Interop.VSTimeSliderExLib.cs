@@ -869,5 +869,66 @@ namespace VSTimeSliderExLib
         [System.Runtime.InteropServices.DispIdAttribute(41)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern uint FindObject(int x, int y);
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern uint Pos {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        public virtual extern uint ZoomWindowSize {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern uint ZoomWindowPos {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        public virtual extern uint PageSize {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(26)]
+        public virtual extern ushort Style {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(28)]
+        public virtual extern int SelectedIndex {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(31)]
+        public virtual extern uint BackColor {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set;
+        }
+    }
+
+    /// <summary>
+    /// Coclass interface of the VSTimeSliderEx control; it adds nothing to the dispatch interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("DB349E2B-786B-4777-9561-EAADB93878C1")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(VSTimeSliderExClass))]
+    public interface VSTimeSliderEx : _DVSTimeSliderEx, _DVSTimeSliderExEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Event interface of the control's coclass; nothing subscribes through it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DVSTimeSliderExEvents), typeof(_DVSTimeSliderExEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _DVSTimeSliderExEvents_Event
+    {
     }
 }

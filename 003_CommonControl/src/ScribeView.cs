@@ -150,16 +150,16 @@ namespace CommonControl
             this.m_BeforeEditTextArea = new StringBuilder();
             this.m_BeforeEditMemoArea = new StringBuilder();
 
-            // Clearing AutoFontAlignment keeps RichTextBox from swapping the font when the input
+            // Clearing AutoFont keeps RichTextBox from swapping the font when the input
             // language changes, so both panes keep the font set in InitializeComponent.
-            rtbMemoArea.LanguageOption = rtbMemoArea.LanguageOption & ~RichTextBoxLanguageOptions.AutoFontAlignment;
-            rtbTextArea.LanguageOption = rtbTextArea.LanguageOption & ~RichTextBoxLanguageOptions.AutoFontAlignment;
+            rtbMemoArea.LanguageOption = rtbMemoArea.LanguageOption & ~RichTextBoxLanguageOptions.AutoFont;
+            rtbTextArea.LanguageOption = rtbTextArea.LanguageOption & ~RichTextBoxLanguageOptions.AutoFont;
 
             m_RegMgr = RegistryManager.GetInstance();
 
             object ret = m_RegMgr.RegistryRead(
-                RegistryManager.Category.SETTING, 
-                RegistryManager.Kind.OTHER, 
+                RegistryManager.Category.Other, 
+                RegistryManager.Kind.Setting, 
                 RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER);
 
             // If no folder has been saved yet, the registry default is used.
@@ -456,16 +456,16 @@ namespace CommonControl
 
                 int type2 = (int)m_OpenFileType;
                 m_RegMgr.RegistryWrite(
-                    RegistryManager.Category.SETTING,
-                    RegistryManager.Kind.OTHER,
+                    RegistryManager.Category.Other,
+                    RegistryManager.Kind.Setting,
                     RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FILE_TYPE,
                     type2.ToString());
 
                 string savepath = Path.GetDirectoryName(ofd.FileName);
                 m_SaveFolder = savepath;
                 m_RegMgr.RegistryWrite(
-                    RegistryManager.Category.SETTING,
-                    RegistryManager.Kind.OTHER,
+                    RegistryManager.Category.Other,
+                    RegistryManager.Kind.Setting,
                     RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER,
                     savepath);
             }
@@ -715,8 +715,8 @@ namespace CommonControl
                 if (string.IsNullOrEmpty(m_SaveFolder))
                 {
                     object folder_from_reg = m_RegMgr.RegistryRead(
-                        RegistryManager.Category.SETTING,
-                        RegistryManager.Kind.OTHER,
+                        RegistryManager.Category.Other,
+                        RegistryManager.Kind.Setting,
                         RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER);
 
                     if (folder_from_reg == null)
@@ -854,14 +854,14 @@ namespace CommonControl
                 // first.
                 int type = (int)ftype;
                 m_RegMgr.RegistryWrite(
-                    RegistryManager.Category.SETTING,
-                    RegistryManager.Kind.OTHER,
+                    RegistryManager.Category.Other,
+                    RegistryManager.Kind.Setting,
                     RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FILE_TYPE,
                     type.ToString());
 
                 m_RegMgr.RegistryWrite(
-                    RegistryManager.Category.SETTING,
-                    RegistryManager.Kind.OTHER,
+                    RegistryManager.Category.Other,
+                    RegistryManager.Kind.Setting,
                     RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER,
                     this.m_SaveFolder);
 
@@ -985,8 +985,8 @@ namespace CommonControl
         /// <returns>SaveFileDialog用にソートされたフィルタ文字列</returns>
         private string getSaveFileFilter()
         {
-            object regvalue = m_RegMgr.RegistryRead(RegistryManager.Category.SETTING,
-                                                        RegistryManager.Kind.OTHER,
+            object regvalue = m_RegMgr.RegistryRead(RegistryManager.Category.Other,
+                                                        RegistryManager.Kind.Setting,
                                                         RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FILE_TYPE);
 
             int type = 0;
@@ -1048,8 +1048,8 @@ namespace CommonControl
         /// <returns>SaveFileDialog用にソートされたファイル拡張子</returns>
         private ArrayList getSaveFileExtensions()
         {
-            object regvalue = m_RegMgr.RegistryRead(RegistryManager.Category.SETTING,
-                                                        RegistryManager.Kind.OTHER,
+            object regvalue = m_RegMgr.RegistryRead(RegistryManager.Category.Other,
+                                                        RegistryManager.Kind.Setting,
                                                         RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FILE_TYPE);
 
             int type = 0;

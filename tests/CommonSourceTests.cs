@@ -1,0 +1,65 @@
+using System;
+using CommonSource;
+using Xunit;
+
+namespace VoiceWriting.Tests
+{
+	/// <summary>
+	/// カウンター表示とスライダー位置の変換（004 VoiceSoundUtil）
+	/// </summary>
+	public class VoiceSoundUtilTests
+	{
+		[Fact]
+		public void CounterTextRoundTripsThroughSliderPosition()
+		{
+			// 1時間1分1秒 (44.1kHz) の位置
+			long samples = 3661L * 44100;
+			Assert.Equal("01:01:01", VoiceSoundUtil.GetPlayCounterText(44100, samples));
+			Assert.Equal("00:00:59", VoiceSoundUtil.GetPlayCounterText(8000, 8000 * 59 + 7999));
+
+			// 2時間の音声を 3600000 幅のスライダーに割り当てると 1:00:00 は中央
+			long total = 7200L * 44100;
+			uint pos = VoiceSoundUtil.ConvertCounterText2Value(44100, (int)VoiceSoundUtil.MS_PER_HOUR, total, "1:00:00");
+			Assert.Equal(1800001u, pos);
+			Assert.Equal("01:00:00", VoiceSoundUtil.ConvZoomPosToCurrentTime(pos, (int)VoiceSoundUtil.MS_PER_HOUR, 44100, total));
+			Assert.Equal(500000u, VoiceSoundUtil.ConvSecondToZoomRange(1000, (int)VoiceSoundUtil.MS_PER_HOUR, 44100, total));
+		}
+
+		[Fact]
+		public void CounterTextErrorsAreThrownAsTheCodeDefines()
+		{
+			Assert.Throws<ArgumentException>(() => VoiceSoundUtil.ConvertCounterText2Value(0, 100, 100, "00:00:01"));
+			Assert.Throws<ArgumentNullException>(() => VoiceSoundUtil.ConvertCounterText2Value(8000, 100, 100, ""));
+			Assert.Throws<IndexOutOfRangeException>(() => VoiceSoundUtil.ConvertCounterText2Value(8000, 100, 100, "01:02"));
+			Assert.Throws<FormatException>(() => VoiceSoundUtil.ConvertCounterText2Value(8000, 100, 100, "aa:00:00"));
+		}
+
+		[Fact]
+		public void SoundLevelIsScaledToDecibelPercentAndClamped()
+		{
+			Assert.Equal(0, VoiceSoundUtil.ConvSoundLvTodB(0));
+			Assert.Equal(100, VoiceSoundUtil.ConvSoundLvTodB(32767));
+			Assert.Equal(100, VoiceSoundUtil.ConvSoundLvTodB(40000));
+			Assert.Equal(0, VoiceSoundUtil.ConvSoundLvTodB(1));
+			Assert.Equal(66, VoiceSoundUtil.ConvSoundLvTodB(3277));
+		}
+	}
+
+	/// <summary>
+	/// レジストリの書き込みと読み込み（MONO_REGISTRY_PATH の一時フォルダー）
+	/// </summary>
+	public class RegistryManagerTests
+	{
+		[Fact]
+		public void WrittenValueIsReadBackUnderTheSameCategoryAndKind()
+		{
+			RegistryManager reg = RegistryManager.GetInstance();
+			string name = "TestValue" + Guid.NewGuid().ToString("N");
+			Assert.True(reg.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, name, "1234"));
+			Assert.Equal("1234", reg.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, name));
+			// 同じ名前でも種別（既定値）やカテゴリが違えば別の値
+			Assert.Null(reg.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Default, name));
+			Assert.Null(reg.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, name));
+		}
+	}
+}
