@@ -47,7 +47,7 @@ namespace VoiceWriting
             // Slider, selected-file and volume changes in the main window are mirrored here
             // through these handlers.
             m_MainCtrl.OnChangeSliderInfo += m_ChangeSliderInfoDelegate;
-            m_ChangeSelectedFileDelegate = new MainController.ChangeSelectedFileDelegate(setChangeSelectedFileInfo);
+            m_ChangeSelectedFileDelegate = new MainController.ChangeSelectedFileDelegate(info => setChangeSelectedFileInfo((SelectedFileInfo)info));
             m_MainCtrl.OnChangeSelectedFile += m_ChangeSelectedFileDelegate;
             m_ChangeVolumeDelegate = new MainController.ChangeVolumeDelegate(setVolume);
             m_MainCtrl.OnChangeVolume += m_ChangeVolumeDelegate;
@@ -421,6 +421,10 @@ namespace VoiceWriting
         /// </summary>
         private void btnPrev_Click(object sender, EventArgs e)
         {
+            if (m_Player.HasPrev)
+            {
+                m_Player.Play(VoicePlayer.PlayAction.Prev);
+            }
         }
 
         /// <summary>
@@ -435,10 +439,17 @@ namespace VoiceWriting
                 ///　再生メータは０にする
                 levelIndicator.Value = 0;
                 this.toolTip.SetToolTip(btnPlay, "再生");
+                m_Player.Pause();
             }
             else
             {
                 this.toolTip.SetToolTip(btnPlay, "一時停止");
+                // スライダーの位置から再開する
+                m_Player.SetZoomSliderInfo(axTimeSlider.ZoomWindowPos, axTimeSlider.ZoomWindowSize, axTimeSlider.Pos, m_ZoomWindowWidth);
+                if (m_Player.Play(VoicePlayer.PlayAction.Continue) != 0)
+                {
+                    btnPlay.Checked = false;
+                }
             }
         }
 
@@ -450,6 +461,10 @@ namespace VoiceWriting
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
         {
+            if (m_Player.HasNext)
+            {
+                m_Player.Play(VoicePlayer.PlayAction.Next);
+            }
         }
 
         /// <summary>
@@ -481,6 +496,9 @@ namespace VoiceWriting
         /// </summary>
         private void axTimeSlider_PosChanged(object sender, EventArgs e)
         {
+            // 再生位置を移動する
+            m_Player.SetZoomSliderInfo(axTimeSlider.ZoomWindowPos, axTimeSlider.ZoomWindowSize, axTimeSlider.Pos, m_ZoomWindowWidth);
+            updateTimeInfo();
         }
 
 

@@ -545,7 +545,12 @@ namespace VoiceWriting
 		/// </summary>
 		private void MiniPlayerChangeMenuItem_Click(object sender, System.EventArgs e)
 		{
-		    FrmMiniPlayerLEFree dlg = new FrmMiniPlayerLEFree();
+		    FrmMiniPlayer dlg = new FrmMiniPlayer();
+		    // ミニプレーヤーのスライダーは全体表示部と同じ範囲で表示する
+		    dlg.ZoomWindowWidth = 3600000;
+		    dlg.ZoomWindowMinSize = 36000;
+		    dlg.axTimeSlider.SetRange(0, 3600000);
+		    setSliderInfo();
 		    dlg.ShowDialog();
 		}
 		#endregion
@@ -906,7 +911,7 @@ namespace VoiceWriting
 		    createdDirectory = null;
 		    // GetNewFolderName fails when no new name can be generated under the current folder; a
 		    // null directory after the try below means CreateDirectory threw.
-		    if(false == GetNewFolderName(m_StrFullPath, out strNewFolderFullPath)){
+		    if(false == GetNewFolderName(m_StrFullPath, ref strNewFolderFullPath)){
 		        MessageBox.Show("新しいフォルダは作成できません", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		    }else{
 		        // フォルダ作成

@@ -1260,8 +1260,8 @@ namespace VoiceWriting
             // The registry value is divided by 10 and then by 100 below, so a stored value of 500
             // gives a ratio of 50 and a new window size of half the current one; for example, a
             // 600000 window becomes 300000.
-            float expansionRatio = (float.Parse((m_RegMgr.RegistryRead(RegistryManager.Category.PLAY_SPEED, RegistryManager.Kind.EXPANSION_RATIO, RegistryManager.REG_NAME_PLAYRANGE_EXPANSION)).ToString()))/10;
-            float dataDefEx = float.Parse((m_RegMgr.RegistryRead(RegistryManager.Category.PLAY_SPEED, RegistryManager.Kind.EXPANSION_DEFAULT, RegistryManager.REG_NAME_PLAYRANGE_EXPANSION)).ToString());
+            float expansionRatio = (float.Parse((m_RegMgr.RegistryRead(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_PLAYRANGE_EXPANSION)).ToString()))/10;
+            float dataDefEx = float.Parse((m_RegMgr.RegistryRead(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Default, RegistryManager.REG_NAME_PLAYRANGE_EXPANSION)).ToString());
             this.ReductionimageButton.Enabled = true;
 
             cx = axVSTimeSliderEx1.ZoomWindowPos;

@@ -13,7 +13,6 @@ using Microsoft.VisualBasic;
 using System.Management;
 using CommonControl;
 using CommonSource;
-using quavariaKeyCatcher;
 
 namespace VoiceWriting {
     public partial class MainWindow : System.Windows.Forms.Form
@@ -33,11 +32,11 @@ namespace VoiceWriting {
             _player.CanPlay = false;
 
             // 縮小率
-            float fReduction = 100 - float.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.PlayRange, RegistryManager.Kind.Str, RegistryManager.REG_NAME_PLAYRANGE_REDUCTION).ToString()) / 10;
+            float fReduction = 100 - float.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_PLAYRANGE_REDUCTION).ToString()) / 10;
             // The string value is read as tenths of a percent, so 100 - value/10 is the percentage
             // of the current size to keep. For example, a stored value of 200 gives 80, so the
             // zoom window shrinks to 80% of its size.
-            float fReductionTime = float.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.PlayRange, RegistryManager.Kind.DWord, RegistryManager.REG_NAME_PLAYRANGE_REDUCTION).ToString());
+            float fReductionTime = float.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Default, RegistryManager.REG_NAME_PLAYRANGE_REDUCTION).ToString());
             uint ZoomWindowPos;
             uint ZoomWindowSize;
             uint ZoomWindowEndPos;
@@ -147,7 +146,7 @@ namespace VoiceWriting {
             TextResetToolStripMenuItem.Enabled = false;
             MemoResetToolStripMenuItem.Enabled = false;
             // The folder chosen in the dialog is remembered for the next open or save.
-            m_RegMgr.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Str, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER, KakiokosiScribeView.SaveFolder);
+            m_RegMgr.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER, KakiokosiScribeView.SaveFolder);
         }
         private void NewCleateIimageButton_Click(object sender, System.EventArgs e)
         {
@@ -165,7 +164,7 @@ namespace VoiceWriting {
             KakiokosiScribeView.CreateNew(true);
             TextResetToolStripMenuItem.Enabled = false;
             MemoResetToolStripMenuItem.Enabled = false;
-            m_RegMgr.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Str, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER, KakiokosiScribeView.SaveFolder);
+            m_RegMgr.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER, KakiokosiScribeView.SaveFolder);
         }
         private void CopyImageButton_Click(object sender, System.EventArgs e)
         {
@@ -188,7 +187,7 @@ namespace VoiceWriting {
                 KakiokosiScribeView.SaveFileName = string.Empty;
             }
             KakiokosiScribeView.SaveFile();
-            m_RegMgr.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Str, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER, KakiokosiScribeView.SaveFolder);
+            m_RegMgr.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER, KakiokosiScribeView.SaveFolder);
         }
         private void PasteImageButton_Click(object sender, System.EventArgs e)
         {
@@ -404,7 +403,7 @@ namespace VoiceWriting {
             {
                 // Playback is only restarted when the player is not already playing and play mode
                 // (m_bPlay) is on. This avoids restarting a running stream.
-                bool canPlay = player.Status != PlayerState.Playing;
+                bool canPlay = player.Status != VoicePlayer.PlayStatus.Play;
                 if (canPlay && m_bPlay)
                 {
                     player.SetZoomSliderInfo(axVSTimeSliderEx1.ZoomWindowPos, axVSTimeSliderEx1.ZoomWindowSize, axVSTimeSliderEx1.Pos, 3600000);
@@ -687,7 +686,7 @@ namespace VoiceWriting {
 
             try
             {
-                value = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.SystemCommon, RegistryManager.Kind.Str, RegistryManager.REG_KEY_SETTINGREW).ToString());
+                value = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGREW).ToString());
             }
             catch (Exception ex)
             {
@@ -749,7 +748,7 @@ namespace VoiceWriting {
             //早送り量(ms単位で指定)	既定値1000
             try
             {
-                value = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.SystemCommon, RegistryManager.Kind.Str, RegistryManager.REG_KEY_SETTINGFAST).ToString());
+                value = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGFAST).ToString());
             }
             catch (Exception ex)
             {

@@ -138,7 +138,7 @@ namespace VoiceWriting
 				{
 					// The setting is stored in milliseconds; a missing or non-numeric value falls
 					// back to 1000 ms.
-					nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.Setting, RegistryManager.Kind.General, RegistryManager.REG_KEY_SETTINGFASTRE).ToString());
+					nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGFASTRE).ToString());
 				}
 				catch(Exception ex)
 				{
@@ -174,42 +174,6 @@ namespace VoiceWriting
 			}
 		}
 		/// <summary>
-		/// 早送りボタンを押した時のイベント
-		/// </summary>
-		/// <param name="sender"></param>
-		/// <param name="e"></param>
-		private void TimeSlider_FastForward(object sender, EventArgs e)
-		{
-			int nF = 0;
-			PlayVoiceSound m_Sound = null;
-			if(this.FileListView.SelectedItems.Count > 0)
-			{
-				try
-				{
-					// Falls back to 1500 ms when the setting can't be read or parsed.
-					nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.Setting, RegistryManager.Kind.General, RegistryManager.REG_KEY_SETTINGFASTFORWARD).ToString());
-				}
-				catch(Exception ex)
-				{
-					Debug.WriteLine("!!!Error TimeSlider_FastForward e->Message=" + ex.Message);
-					nF = 1500;
-				}
-				m_Sound = getCurrentSound();
-				if(m_Sound == null)
-				{
-					MessageBox.Show("音声ファイルを選択して下さい。", "警告メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Warning);					
-					return;
-				}
-				uint nPos = VoiceSoundUtil.ConvSecondToZoomRange((nF / (double) 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
-				// No upper bound is applied here; the sum goes to the slider as it is.
-				nPos = nPos + this.axVSTimeSliderEx1.Pos;
-				this.axVSTimeSliderEx1.Pos = nPos;
-				this.axVSTimeSliderEx1_PosChanged(this,null);
-				this.setSliderInfo();
-			   
-			}
-		}
-		/// <summary>
 		/// 表示区間を右にシフトする時に呼ばれるイベントハンドラー
 		/// Registryに保存してある、シフト幅を使う
 		/// </summary>
@@ -224,7 +188,7 @@ namespace VoiceWriting
 				try
 				{
 						// Shift width in milliseconds, default 2000 ms.
-						nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.Setting, RegistryManager.Kind.General, RegistryManager.REG_KEY_SETTINGMOVRIGHT).ToString());
+						nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGMOVRIGHT).ToString());
 				}
 				catch(Exception ex)
 				{
@@ -257,7 +221,7 @@ namespace VoiceWriting
 			{
 				try
 				{
-					nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.Setting, RegistryManager.Kind.General, RegistryManager.REG_KEY_SETTINGMOVLEFT).ToString());
+					nF = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGMOVLEFT).ToString());
 				}
 				catch(Exception ex)
 				{
@@ -460,13 +424,13 @@ namespace VoiceWriting
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing)
 		{
-			// gz runs only on explicit disposal, and the finally still calls the base Dispose if
+			// ReleaseMembers runs only on explicit disposal, and the finally still calls the base Dispose if
 			// it throws.
 			if(disposing)
 			{
 				try
 				{
-					gz();
+					ReleaseMembers();
 				}
 				finally
 				{

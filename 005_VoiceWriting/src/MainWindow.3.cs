@@ -11,11 +11,9 @@ using System.Xml.XPath;
 using CommonSource;
 using VSTimeSliderExLib;
 using System.Data.Odbc;
-using CaptureControl;
 using Microsoft.VisualBasic;
 using System.Security.Principal;
 using System.Management;
-using PlayControl;
 using System.Drawing;
 
 namespace VoiceWriting
@@ -79,29 +77,28 @@ namespace VoiceWriting
 		/// </summary>
 		private void SetMenuItem()
 		{
-			// The cast assumes each drop-down is a ContextMenuStrip. It throws
-			// InvalidCastException if the designer assigns another type.
-			ContextMenuStrip fileMenuStrip = (ContextMenuStrip)FileMenuItem.DropDown;
+			// Each drop-down is the default ToolStripDropDownMenu that the menu item creates.
+			ToolStripDropDownMenu fileMenuStrip = (ToolStripDropDownMenu)FileMenuItem.DropDown;
 			fileMenuStrip.ShowImageMargin = false;
 			fileMenuStrip.ShowCheckMargin = false;
 
-			ContextMenuStrip editMenuStrip = (ContextMenuStrip)EditMenuItem.DropDown;
+			ToolStripDropDownMenu editMenuStrip = (ToolStripDropDownMenu)EditMenuItem.DropDown;
 			editMenuStrip.ShowImageMargin = false;
 			editMenuStrip.ShowCheckMargin = false;
 
-			ContextMenuStrip settingMenuStrip = (ContextMenuStrip)SettingMenuItem.DropDown;
+			ToolStripDropDownMenu settingMenuStrip = (ToolStripDropDownMenu)SettingMenuItem.DropDown;
 			settingMenuStrip.ShowImageMargin = false;
 			settingMenuStrip.ShowCheckMargin = false;
 
-			ContextMenuStrip displayMenuStrip = (ContextMenuStrip)DisplayMenuItem.DropDown;
+			ToolStripDropDownMenu displayMenuStrip = (ToolStripDropDownMenu)DisplayMenuItem.DropDown;
 			displayMenuStrip.ShowImageMargin = false;
 			displayMenuStrip.ShowCheckMargin = false;
 
-			ContextMenuStrip playerMenuStrip = (ContextMenuStrip)PlayerMenuItem.DropDown;
+			ToolStripDropDownMenu playerMenuStrip = (ToolStripDropDownMenu)PlayerMenuItem.DropDown;
 			playerMenuStrip.ShowImageMargin = false;
 			playerMenuStrip.ShowCheckMargin = false;
 
-			ContextMenuStrip helpMenuStrip = (ContextMenuStrip)HelpMenuItem.DropDown;
+			ToolStripDropDownMenu helpMenuStrip = (ToolStripDropDownMenu)HelpMenuItem.DropDown;
 			helpMenuStrip.ShowImageMargin = false;
 			helpMenuStrip.ShowCheckMargin = false;
 
@@ -310,7 +307,7 @@ namespace VoiceWriting
 			string ItemRes = string.Empty;
 
 			// キー設定ショートカット設定
-			Object regOshigoeStr = m_RegMgr.RegistryRead(RegistryManager.Category.T_SETTING_OSHIGOE, RegistryManager.Kind.T_INT, RegistryManager.REG_KEY_SETTINGKEY);
+			Object regOshigoeStr = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGKEY);
 			// A missing or empty value falls back to the default key list rather than clearing
 			// nothing.
 			if (regOshigoeStr == null || string.IsNullOrEmpty(regOshigoeStr.ToString()))
@@ -350,8 +347,8 @@ namespace VoiceWriting
 			int height = 0;
 			try
 			{
-				width = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.T_WINDOW_SIZE, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_WINDOW_WIDTH).ToString());
-				height = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.T_WINDOW_SIZE, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_WINDOW_HEIGHT).ToString());
+				width = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_WINDOW_WIDTH).ToString());
+				height = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_WINDOW_HEIGHT).ToString());
 			}
 			catch (Exception)
 			{
@@ -361,7 +358,7 @@ namespace VoiceWriting
 			}
 
 			// ファイルエリア縦幅情報取得
-			Object setRegObjFileAreaHeight = m_RegMgr.RegistryRead(RegistryManager.Category.T_WINDOW_SIZE, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_WINDOW_FILEAREA_HEIGHT);
+			Object setRegObjFileAreaHeight = m_RegMgr.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_WINDOW_FILEAREA_HEIGHT);
 			if (setRegObjFileAreaHeight == null)
 			{
 				FileSelectpanel.Height = RegistryManager.DEFAULT_WINDOW_FILEAREA_HEIGHT;
@@ -389,7 +386,7 @@ namespace VoiceWriting
 			FileHenkanPanel.Location = new Point(0, y_pos);
 
 			// レジストリから書き起こしパネルの縦幅情報を取得してセット
-			Object setRegObjScribeAreaHeight = m_RegMgr.RegistryRead(RegistryManager.Category.T_WINDOW_SIZE, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_WINDOW_SCRIBEAREA_HEIGHT);
+			Object setRegObjScribeAreaHeight = m_RegMgr.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_WINDOW_SCRIBEAREA_HEIGHT);
 			int scribeHeight = 0;
 			if (setRegObjScribeAreaHeight == null)
 			{
@@ -480,7 +477,7 @@ namespace VoiceWriting
 			strPath = string.Empty;
 
 			// ユーザーボリュームをセットする
-			Object regVolume = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_VOLUME);
+			Object regVolume = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_VOLUME);
 			// Each setting falls back to its default when it is absent or fails to parse, so one
 			// bad value does not block the rest.
 			if (regVolume == null)
@@ -503,7 +500,7 @@ namespace VoiceWriting
 			volumeSlider.Value = nResult;
 
 			// ユーザー再生速度をセットする
-			Object regPlaySpeed = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_PLAYSPEED);
+			Object regPlaySpeed = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_PLAYSPEED);
 			if (regPlaySpeed == null)
 			{
 				dbResult = RegistryManager.DEFAULT_PLAYSPEED;
@@ -525,7 +522,7 @@ namespace VoiceWriting
 			playSpeedSlider.Value = dbResult;
 
 			// ユーザートーン情報をセットする
-			Object regTone = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_TONE);
+			Object regTone = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_TONE);
 			if (regTone == null)
 			{
 				check = RegistryManager.DEFAULT_TONE;
@@ -550,7 +547,7 @@ namespace VoiceWriting
 
 
 			// ユーザーカレントディレクトリをセットする
-			Object regCurrentDirectory = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_CURRENT_DIRECTORY);
+			Object regCurrentDirectory = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CURRENT_DIRECTORY);
 			if (regCurrentDirectory == null)
 			{
 				strPath = RegistryManager.DEFAULT_CURRENT_DIRECTORY;
@@ -588,7 +585,7 @@ namespace VoiceWriting
 		{
 			bool isRestored = false;
 
-			Object regLastFilePath = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_LAST_FILEPATH);
+			Object regLastFilePath = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_LAST_FILEPATH);
 			if (regLastFilePath != null)
 			{
 				string strFileName = regLastFilePath.ToString();
@@ -599,7 +596,7 @@ namespace VoiceWriting
 						uint sliderWidth = 0;
 						uint gripPos = 0;
 						uint leftGripPos = 0;
-						Object regSliderWidth = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_SLIDER_WIDTH);
+						Object regSliderWidth = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SLIDER_WIDTH);
 
 						// The zoom width, grip position and left position are read in this nesting
 						// order. The view is restored only when all three are present; otherwise
@@ -610,12 +607,12 @@ namespace VoiceWriting
 							// below then leaves isRestored false.
 							sliderWidth = uint.Parse(regSliderWidth.ToString());
 
-							Object regSliderGRipPos = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_SLIDER_GRIP_POS);
+							Object regSliderGRipPos = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SLIDER_GRIP_POS);
 							if (regSliderGRipPos != null)
 							{
 								gripPos = uint.Parse(regSliderGRipPos.ToString());
 
-								Object regSliderLeftGRipPos = m_RegMgr.RegistryRead(RegistryManager.Category.T_OTHERS_SETTING, RegistryManager.Kind.T_INT, RegistryManager.REG_NAME_OTHER_SLIDER_LEFT_POS);
+								Object regSliderLeftGRipPos = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SLIDER_LEFT_POS);
 								if (regSliderLeftGRipPos != null)
 								{
 									leftGripPos = uint.Parse(regSliderLeftGRipPos.ToString());

@@ -22,8 +22,8 @@ namespace VoiceWriting
 
 			// ウインドウ幅
 			int width = Width;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_WINDOW,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Window,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_WINDOW_WIDTH,
 												width.ToString());
 			if (!bRet)
@@ -33,8 +33,8 @@ namespace VoiceWriting
 
 			// ウインドウ高さ
 			int height = Height;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_WINDOW,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Window,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_WINDOW_HEIGHT,
 												height.ToString());
 			if (!bRet)
@@ -44,8 +44,8 @@ namespace VoiceWriting
 
 			// ファイル操作パネル高さ
 			int filePanelHeight = FileSelectpanel.Height;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_WINDOW,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Window,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_WINDOW_FILEAREA_HEIGHT,
 												filePanelHeight.ToString());
 			if (!bRet)
@@ -55,8 +55,8 @@ namespace VoiceWriting
 
 			// 書き起こしパネル高さ
 			int tapePanelHeight = Kakiokosipanel.Height;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_WINDOW,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Window,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_WINDOW_SCRIBEAREA_HEIGHT,
 												tapePanelHeight.ToString());
 			if (!bRet)
@@ -68,8 +68,8 @@ namespace VoiceWriting
 			bool bIsShortMode = OpenPanelImageButton.Visible;
 			// The window counts as collapsed exactly when the open button is visible. ClosePanel
 			// and OpenPanel keep this button in step with m_bShortWnd.
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_WINDOW,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Window,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_WINDOW_IS_SHORT,
 												bIsShortMode.ToString());
 			if (!bRet)
@@ -79,8 +79,8 @@ namespace VoiceWriting
 
 			// ボリューム
 			long volume = volumeSlider.Value;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_VOLUME,
 												volume.ToString());
 			if (!bRet)
@@ -92,8 +92,8 @@ namespace VoiceWriting
 			double speed = playSpeedSlider.Value;
 			// This is written with the current culture's ToString, so any code that parses it back
 			// must use the same culture.
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_PLAYSPEED,
 												speed.ToString());
 			if (!bRet)
@@ -103,8 +103,8 @@ namespace VoiceWriting
 
 			// 音高調整
 			bool chgTone = TornImageButton.Checked;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_TONE,
 												chgTone.ToString());
 			if (!bRet)
@@ -113,8 +113,8 @@ namespace VoiceWriting
 			}
 
 			// ディレクトリ
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_CURRENT_DIRECTORY,
 												m_StrFullPath);
 			if (!bRet)
@@ -140,8 +140,8 @@ namespace VoiceWriting
 					currentFilePath = FileListView.SelectedItems[0].Name;
 				}
 			}
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_LAST_FILEPATH,
 												currentFilePath);
 			if (!bRet)
@@ -154,8 +154,8 @@ namespace VoiceWriting
 			// The zoom window size, grip position and zoom start are saved as separate values; the
 			// grip and start are in the same unit as the size, on the scale used by
 			// setZoomButtonEnabled, where 3600000 covers the whole range.
-			bRet = m_RegMgr.RegistryWrite((CommonSource.RegistryManager.Category.CATEGORY_OTHER),
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite((CommonSource.RegistryManager.Category.Other),
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_SLIDER_WIDTH,
 												sliderViewWidth.ToString());
 			if (!bRet)
@@ -165,8 +165,8 @@ namespace VoiceWriting
 
 			// スライダーグリップ位置
 			uint sliderGripPos = axVSTimeSliderEx1.Pos;
-			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_SLIDER_GRIP_POS,
 												sliderGripPos.ToString());
 			if (!bRet)
@@ -176,8 +176,8 @@ namespace VoiceWriting
 
 			// スライダーの開始位置
 			uint sliderZoomWindowPos = axVSTimeSliderEx1.ZoomWindowPos;
-			bRet = m_RegMgr.RegistryWrite((CommonSource.RegistryManager.Category.CATEGORY_OTHER),
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			bRet = m_RegMgr.RegistryWrite((CommonSource.RegistryManager.Category.Other),
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_SLIDER_LEFT_POS,
 												sliderZoomWindowPos.ToString());
 			if (!bRet)
@@ -199,8 +199,8 @@ namespace VoiceWriting
 			string savePath = string.Empty;
 			// A folder read from the registry is used only if it still exists and is usable.
 			// Otherwise savePath is emptied and the scribe view keeps its own folder.
-			object obj = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.CATEGORY_OTHER,
-												CommonSource.RegistryManager.Kind.KIND_ELEMENT,
+			object obj = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.Other,
+												CommonSource.RegistryManager.Kind.Setting,
 												CommonSource.RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER);
 			if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
 			{

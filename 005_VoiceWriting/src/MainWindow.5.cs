@@ -211,7 +211,11 @@ namespace VoiceWriting {
                 folderTreeView.BeginUpdate();
                 TreeNodeCollection nodes = folderTreeView.Nodes;
                 TreeNode treeNode = null;
-                string[] array = path.Split(new char[] { '\\' });
+                string[] array = path.Split(new char[] { '\\', Path.DirectorySeparatorChar });
+                // Mono: a path from the root "/" starts at the root node "/".
+                if (path.StartsWith("/")) {
+                    array[0] = "/";
+                }
                 for (int i = 0; i < array.Length; i++) {
                     string text = array[i];
                     // Empty segments, from a leading, doubled or trailing backslash, are skipped.
@@ -400,7 +404,7 @@ namespace VoiceWriting {
         private void SetListColumn() {
             string text = null;
             try {
-                text = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.LOCAL_MACHINE_KEY, CommonSource.RegistryManager.Kind.VALUE_KEY, VoiceWriting.MainWindow.REG_KEY_CHECKDISPLAY).ToString();
+                text = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.DisplaySettings, CommonSource.RegistryManager.Kind.Setting, VoiceWriting.MainWindow.REG_KEY_CHECKDISPLAY).ToString();
             } catch (Exception) {
                 text = "200,201,202,203,204,205,206";
             }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using CommonSource;
 using CommonControl;
-using VoiceWriting.Comm;
 
 namespace VoiceWriting
 {
@@ -165,7 +164,7 @@ namespace VoiceWriting
 
 			// Editions other than Lite and Standard get an empty string, which means every feature
 			// is available. Standard blocks a subset of the Lite list.
-			if (rm.AppEdition == CommonSource.RegistryManager.Edition.Lite)
+			if (rm.AppEdition == CommonSource.RegistryManager.Edition.Light)
 			{
 				switch (ctrl_id)
 				{

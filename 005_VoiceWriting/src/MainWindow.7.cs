@@ -68,7 +68,7 @@ namespace VoiceWriting
 			this.CounterSetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.NordaVoHPMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.VoiceSpiritsHPMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
 			this.VersionInfoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.FileSelectpanel = new System.Windows.Forms.Panel();
@@ -673,7 +673,7 @@ namespace VoiceWriting
 			// 
 			this.HelpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ManualMenuItem,
-            this.NordaVoHPMenuItem,
+            this.VoiceSpiritsHPMenuItem,
             this.toolStripSeparator12,
             this.VersionInfoMenuItem});
 			this.HelpMenuItem.Name = "HelpMenuItem";
@@ -690,10 +690,10 @@ namespace VoiceWriting
 			// 
 			// NordaVoHPMenuItem
 			// 
-			this.NordaVoHPMenuItem.Name = "NordaVoHPMenuItem";
-			this.NordaVoHPMenuItem.Size = new System.Drawing.Size(237, 22);
-			this.NordaVoHPMenuItem.Text = "サンプル社のホームページ(&H)";
-			this.NordaVoHPMenuItem.Click += new System.EventHandler(this.NordaVoHPMenuItem_Click);
+			this.VoiceSpiritsHPMenuItem.Name = "NordaVoHPMenuItem";
+			this.VoiceSpiritsHPMenuItem.Size = new System.Drawing.Size(237, 22);
+			this.VoiceSpiritsHPMenuItem.Text = "サンプル社のホームページ(&H)";
+			this.VoiceSpiritsHPMenuItem.Click += new System.EventHandler(this.VoiceSpiritsHPMenuItem_Click);
 			// 
 			// toolStripSeparator12
 			// 

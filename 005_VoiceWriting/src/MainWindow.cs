@@ -609,7 +609,7 @@ namespace VoiceWriting
 				m_keyboardHooker.KeyboardHooked += new KeyboardHookedEventHandler(KeyboardHooked);
                 
                 //レジストリから最小化の状態を設定する
-                object info_mini = m_RegMgr.RegistryRead(RegistryManager.Category.Common, RegistryManager.Kind.LOCAL_MACHINE, RegistryManager.REG_NAME_WINDOW_IS_SHORT);
+                object info_mini = m_RegMgr.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_WINDOW_IS_SHORT);
                 bool mini;
                 if (info_mini == null)
                 {
@@ -635,7 +635,7 @@ namespace VoiceWriting
                 }
 
                 //スプラッシュウィンドウの表示時間を設定
-                object oriWaitTime = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.LOCAL_MACHINE, RegistryManager.REG_NAME_OTHER_SPLASH_WAITTIME);
+                object oriWaitTime = m_RegMgr.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SPLASH_WAITTIME);
                 int waitTime;
                 if (oriWaitTime == null)
                 {
