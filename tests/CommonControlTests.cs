@@ -1,0 +1,207 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using CommonControl;
+using CommonSource;
+using Xunit;
+
+namespace VoiceWriting.Tests
+{
+	/// <summary>
+	/// 書き起こしエディタ（003 ScribeView）の新規作成・保存・読込
+	/// </summary>
+	public class ScribeViewTests
+	{
+		/// <summary>
+		/// Mono のファイルダイアログにパスと形式を入れて確定し、続くメッセージを閉じる
+		/// </summary>
+		static void AnswerFileDialog(string path, string caption)
+		{
+			TestUi.OnNextDialog(dlg =>
+			{
+				foreach (ComboBox cb in dlg.Controls.OfType<ComboBox>())
+				{
+					int vmt = cb.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("*.vmt"));
+					if (vmt >= 0) cb.SelectedIndex = vmt;
+					else if (cb.DropDownStyle == ComboBoxStyle.DropDown) cb.Text = path;
+				}
+				((Button)dlg.AcceptButton).PerformClick();
+				if (caption != null) TestUi.OnNextDialog(msg => { Assert.Equal(caption, msg.Text); msg.Close(); }, dlg);
+			});
+		}
+
+		[Fact]
+		public void TranscriptIsSavedAsVmtClearedByNewAndOpenedAgain()
+		{
+			string dir = TestWave.NewFolder();
+			string vmt = Path.Combine(dir, "rec_01_wav.vmt");
+			using (Form form = new Form())
+			{
+				ScribeView view = new ScribeView();
+				form.Controls.Add(view);
+				form.Show();
+				RichTextBox memo = (RichTextBox)view.Controls.Find("rtbMemoArea", true)[0];
+				RichTextBox text = (RichTextBox)view.Controls.Find("rtbTextArea", true)[0];
+				memo.Text = "00:01:02 <話者A>";
+				text.Text = "こんにちは & さようなら";
+
+				AnswerFileDialog(vmt, "情報メッセージ");
+				Assert.Equal(ScribeView.FILE_SAVE_SUCCESS, view.SaveFile());
+				XmlDocument doc = new XmlDocument();
+				doc.Load(vmt);
+				Assert.Equal("00:01:02 <話者A>", doc.SelectSingleNode("VoiceWriting/Memo").InnerText);
+				Assert.Equal("こんにちは & さようなら", doc.SelectSingleNode("VoiceWriting/Text").InnerText);
+				Assert.Equal(dir, RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER));
+
+				// 保存済みなので確認なしで空になる
+				Assert.Equal(ScribeView.FILE_SAVE_SUCCESS, view.CreateNew(true));
+				Assert.Equal(0, view.MemoAreaTextLength + view.TextAreaTextLength);
+
+				AnswerFileDialog(vmt, null);
+				view.OpenFile();
+				Assert.Equal("00:01:02 <話者A>", memo.Text);
+				Assert.Equal("こんにちは & さようなら", text.Text);
+				// 読み込んだままなら終了時の保存確認は出ない
+				Assert.Equal(ScribeView.FILE_SAVE_SUCCESS, view.Closing());
+			}
+		}
+
+		[Fact]
+		public void BrokenVmtIsRejectedAtStartAndOnOpen()
+		{
+			string dir = TestWave.NewFolder();
+			string broken = Path.Combine(dir, "broken.vmt");
+			File.WriteAllText(broken, "<VoiceWriting><Memo>memo</Memo></VoiceWriting>");
+			string notXml = Path.Combine(dir, "notxml.VMT");
+			File.WriteAllText(notXml, "<VoiceWriting><Memo>");
+			using (Form form = new Form())
+			{
+				ScribeView view = new ScribeView();
+				form.Controls.Add(view);
+				form.Show();
+				// MainWindow の起動時の読込（InitWith）: Text 要素がない・XML でない・拡張子違いは false
+				Assert.False(view.InitWith(broken));
+				Assert.False(view.InitWith(notXml));
+				Assert.False(view.InitWith(Path.ChangeExtension(broken, ".txt")));
+				Assert.Equal(0, view.MemoAreaTextLength);
+
+				// 開くでは読込失敗のメッセージ
+				AnswerFileDialog(broken, "エラーメッセージ");
+				view.OpenFile();
+				Assert.Equal(0, view.MemoAreaTextLength);
+			}
+		}
+	}
+
+	/// <summary>
+	/// 数値入力欄と時間入力欄の入力規則
+	/// </summary>
+	public class NumericInputTests
+	{
+		/// <summary>
+		/// 実際のキー入力と同じく OnKeyPress を通して 1 文字ずつ入れる
+		/// </summary>
+		class TypedNumericTextBox : NumericTextBox
+		{
+			public string Type(string keys)
+			{
+				foreach (char c in keys)
+				{
+					KeyPressEventArgs e = new KeyPressEventArgs(c);
+					OnKeyPress(e);
+					if (!e.Handled)
+					{
+						SelectedText = c.ToString();
+					}
+				}
+				return Text;
+			}
+		}
+
+		[Fact]
+		public void NumericTextBoxAcceptsOnlyTheAllowedSignDecimalAndDigits()
+		{
+			using (Form form = new Form())
+			{
+				TypedNumericTextBox plain = new TypedNumericTextBox();
+				TypedNumericTextBox signed = new TypedNumericTextBox { IsAllowLeadingSign = true, IsAllowDecimalPoint = true, DecimalPlace = 2 };
+				Button other = new Button();
+				form.Controls.AddRange(new Control[] { plain, signed, other });
+				form.Show();
+
+				Assert.Equal("12", plain.Type("1a-.2 "));
+				// 先頭の - のみ、先頭の小数点と 2 つ目の小数点は不可
+				Assert.Equal("-1.5", signed.Type(".-1-.5."));
+				signed.Focus();
+				other.Focus();
+				TestUi.Pump(100);
+				Assert.Equal("-1.50", signed.Text);
+			}
+		}
+
+		[Fact]
+		public void TimeUpDownKeepsTheCounterInsideItsRange()
+		{
+			using (Form form = new Form())
+			{
+				TimeUpDown time = new TimeUpDown();
+				form.Controls.Add(time);
+				form.Show();
+				Assert.Throws<ArgumentException>(() => time.SetCounterText("00:61:00", "00:00:00", "01:00:00"));
+				Assert.Throws<ArgumentException>(() => time.SetCounterText("02:00:00", "00:00:00", "01:00:00"));
+				time.SetCounterText("00:10:05", "00:00:00", "01:00:00");
+				Assert.Equal("00:10:05", time.CounterText);
+
+				TextBox hh = (TextBox)time.Controls.Find("txtHH", false)[0];
+				TextBox mm = (TextBox)time.Controls.Find("txtMM", false)[0];
+				TextBox ss = (TextBox)time.Controls.Find("txtSS", false)[0];
+				Action<TextBox, string> enter = (box, value) =>
+				{
+					box.Focus();
+					box.Text = value;
+					ss.Focus();
+					TestUi.Pump(50);
+				};
+				// 分は 0-59 の外なら戻る、範囲内なら受け付ける
+				enter(mm, "75");
+				Assert.Equal("00:10:05", time.CounterText);
+				enter(mm, "30");
+				Assert.Equal("00:30:05", time.CounterText);
+				// 上限（1 時間）を超える時は全体が直前の値に戻る
+				enter(hh, "2");
+				Assert.Equal("00:30:05", time.CounterText);
+			}
+		}
+	}
+
+	/// <summary>
+	/// 003 の各コントロールがリソース付きで作られ、フォーム上に表示される
+	/// </summary>
+	public class CommonControlDisplayTests
+	{
+		[Fact]
+		public void EveryControlOfCommonControlIsShownOnAForm()
+		{
+			Type[] types = typeof(ScribeView).Assembly.GetTypes()
+				.Where(t => t.IsPublic && !t.IsAbstract && typeof(Control).IsAssignableFrom(t)).ToArray();
+			Assert.Contains(typeof(SeekSlider), types);
+			using (Form form = new Form { Width = 800, Height = 600 })
+			{
+				int y = 0;
+				foreach (Type t in types)
+				{
+					Control c = (Control)Activator.CreateInstance(t);
+					c.Top = y;
+					y += 20;
+					form.Controls.Add(c);
+				}
+				form.Show();
+				form.Refresh();
+				TestUi.Pump(200);
+				Assert.Equal(types.Length, form.Controls.Count);
+			}
+		}
+	}
+}
