@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using AxVSTimeSliderExLib;
+using Xunit;
+
+namespace VoiceWriting.Tests
+{
+	/// <summary>
+	/// タイムスライダー（002 AxVSTimeSliderEx、MainWindow と同じ設定）
+	/// </summary>
+	public class SliderTests : IDisposable
+	{
+		private readonly Form form = new Form { ClientSize = new Size(800, 200) };
+		private readonly AxVSTimeSliderEx ex1 = new AxVSTimeSliderEx();
+		private readonly AxVSTimeSliderEx ex2 = new AxVSTimeSliderEx();
+		private readonly List<string> log = new List<string>();
+
+		public SliderTests()
+		{
+			// デザイナーと同じ手順で配置し、MainWindow.cs と同じ初期設定をする
+			((ISupportInitialize)ex1).BeginInit();
+			((ISupportInitialize)ex2).BeginInit();
+			ex1.Size = new Size(742, 50);
+			ex2.Location = new Point(0, 100);
+			ex2.Size = new Size(622, 59);
+			form.Controls.Add(ex1);
+			form.Controls.Add(ex2);
+			((ISupportInitialize)ex1).EndInit();
+			((ISupportInitialize)ex2).EndInit();
+			ex1.Initialize(620);
+			ex1.Style = 0;
+			ex1.SetRange(0, 3600000);
+			ex1.PageSize = 100;
+			ex1.ZoomWindowSize = 3600000;
+			ex1.CtlBackColor = Color.FromArgb(240, 240, 240);
+			ex2.Initialize(620);
+			ex2.Style = 1;
+			ex2.PageSize = 100;
+			ex2.SetRange(0, ex1.ZoomWindowSize);
+			ex2.CtlBackColor = Color.FromArgb(219, 219, 216);
+			foreach (AxVSTimeSliderEx s in new[] { ex1, ex2 })
+			{
+				string n = s == ex1 ? "1 " : "2 ";
+				s.PosChanged += (o, e) => log.Add(n + "PosChanged");
+				s.ZoomWindowChanged += (o, e) => log.Add(n + "ZoomWindowChanged");
+				s.DragStart += (o, e) => log.Add(n + "DragStart " + e.ulObject);
+				s.DragEnd += (o, e) => log.Add(n + "DragEnd " + e.ulObject);
+				s.ThumbFocused += (o, e) => log.Add(n + "ThumbFocused " + e.lFocused);
+				s.SelectIndexChanged += (o, e) => log.Add(n + "SelectIndexChanged");
+				s.IndexChanged += (o, e) => log.Add(n + "IndexChanged " + e.lIndex);
+			}
+			form.Show();
+			TestUi.Pump(100);
+		}
+
+		public void Dispose()
+		{
+			form.Close();
+			form.Dispose();
+		}
+
+		[Fact]
+		public void SettersKeepRangeZoomWindowAndIndexMarksWithoutEvents()
+		{
+			// EndInit 前は実物と同じく使えない
+			Assert.Throws<AxVSTimeSliderExLib.AxHost.InvalidActiveXStateException>(() => new AxVSTimeSliderEx().Pos);
+			Assert.Equal(Color.FromArgb(219, 219, 216).ToArgb(), ex2.CtlBackColor.ToArgb());
+			ex1.Pos = 1200000;
+			Assert.Equal(1200000u, ex1.Pos);
+
+			// ズーム窓は範囲内に収まり、Pos は窓の中に移る（左シフトの桁あふれも含む）
+			ex1.ZoomWindowSize = 360000;
+			ex1.ZoomWindowPos = 3500000;
+			Assert.Equal(3240000u, ex1.ZoomWindowPos);
+			Assert.Equal(3240000u, ex1.Pos);
+			ex1.ZoomWindowPos = 100000;
+			ex1.ZoomWindowPos = ex1.ZoomWindowPos - 200000u;
+			Assert.Equal(3240000u, ex1.ZoomWindowPos);
+			ex1.ZoomWindowSize = 5000000;
+			Assert.Equal(3600000u, ex1.ZoomWindowSize);
+			Assert.Equal(0u, ex1.ZoomWindowPos);
+
+			ex2.Pos = 700;
+			Assert.Equal(0, ex2.AddIndex(500, 7));
+			Assert.Equal(1, ex2.AddIndex(100, 8));
+			ex2.SelectedIndex = 1;
+			uint pos = 1, value = 2;
+			Assert.Equal(0, ex2.GetIndex(1, ref pos, ref value));
+			Assert.Equal(new[] { 100u, 8u }, new[] { pos, value });
+			ex2.DeleteIndex(0);
+			Assert.Equal(1u, ex2.GetIndexCount());
+			Assert.Equal(0, ex2.SelectedIndex);
+			pos = 1;
+			ex2.GetIndex(-1, ref pos, ref value);
+			Assert.Equal(1u, pos);
+
+			// DeleteAll は印を消すが範囲と Pos は残す
+			ex2.DeleteAll();
+			uint min = 1, max = 0;
+			ex2.GetRange(ref min, ref max);
+			Assert.Equal(new[] { 0u, 3600000u, 700u, 0u }, new[] { min, max, ex2.Pos, ex2.GetIndexCount() });
+			Assert.Equal(-1, ex2.SelectedIndex);
+			Assert.Empty(log);
+		}
+
+		[Fact]
+		public void ClickAndDragRaiseTheEventsThroughTheMulticasterInOrder()
+		{
+			ex1.ZoomWindowSize = 1000000;
+			ex1.ZoomWindowPos = 900000;
+			ex1.Pos = 1200000;
+			ex2.SetRange(0, ex1.ZoomWindowSize);
+			ex2.AddIndex(500000, 0);
+			// ex1: 734 px に 3600000、左端 4 px
+			int x1 = 4 + 1200000 * 734 / 3600000;
+
+			// トラックのクリックでつまみが移り、ドラッグとして報告される
+			Mouse(ex1, "Down", 310, 40);
+			Mouse(ex1, "Up", 310, 40);
+			Assert.Equal(new[] { "1 ThumbFocused 1", "1 DragStart 1", "1 PosChanged", "1 DragEnd 1" }, log);
+			Assert.InRange(ex1.Pos, 1495000u, 1505000u);
+
+			// つまみのドラッグはズーム窓の端で止まる
+			log.Clear();
+			Mouse(ex1, "Down", 310, 40);
+			Mouse(ex1, "Move", 700, 40);
+			Mouse(ex1, "Up", 700, 40);
+			Assert.Equal(new[] { "1 DragStart 1", "1 PosChanged", "1 DragEnd 1", "1 ThumbFocused 0" }, log);
+			Assert.Equal(1900000u, ex1.Pos);
+
+			// ズーム窓のドラッグ
+			log.Clear();
+			Mouse(ex1, "Down", x1, 10);
+			Mouse(ex1, "Move", x1 + 100, 10);
+			Mouse(ex1, "Up", x1 + 100, 10);
+			Assert.Equal(new[] { "1 DragStart 2", "1 ZoomWindowChanged", "1 DragEnd 2" }, log);
+			Assert.InRange(ex1.ZoomWindowPos, 1380000u, 1400000u);
+
+			// 編集スライダーの印のドラッグ
+			log.Clear();
+			int xm = 4 + 614 / 2;
+			Mouse(ex2, "Down", xm, 10);
+			Assert.Equal(0, ex2.SelectedIndex);
+			Mouse(ex2, "Move", xm + 61, 10);
+			Mouse(ex2, "Up", xm + 61, 10);
+			Assert.Equal(new[] { "2 SelectIndexChanged", "2 IndexChanged 0" }, log);
+			uint pos = 0, value = 0;
+			ex2.GetIndex(0, ref pos, ref value);
+			Assert.InRange(pos, 595000u, 605000u);
+		}
+
+		/// <summary>
+		/// 実際の入力と同じくコントロールの OnMouseDown/Move/Up に渡す
+		/// </summary>
+		private static void Mouse(Control c, string what, int x, int y)
+		{
+			typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(c, new object[] { new MouseEventArgs(what == "Move" ? MouseButtons.None : MouseButtons.Left, 1, x, y, 0) });
+		}
+	}
+}
