@@ -45,6 +45,54 @@ namespace VoiceWriting
             get { return m_mode; }
             set { m_mode = value; }
         }
+        /// <summary>
+        /// Sources[i] を Destinations[i] へコピー（移動）する。既存の名前には上書きしない。
+        /// コピーは使われている名前を「名前 (2)」のような空き名に替えて Destinations[i] に書き戻す
+        /// （Undo はその名前を削除する）
+        /// </summary>
+        public virtual bool Do()
+        {
+            bool bRet = true;
+            for(int nCnt = 0; nCnt < m_srcPathList.Count; nCnt++)
+            {
+                try
+                {
+                    if(m_mode == CopyMode.COPY)
+                        m_dstPathList[nCnt] = GetFreePath(m_dstPathList[nCnt]);
+                    Transfer(m_srcPathList[nCnt], m_dstPathList[nCnt]);
+                }
+                catch(Exception e)
+                {
+                    Debug.WriteLine("CopyFiles::Do e->Message=" + e.Message);
+                    MessageBox.Show(e.Message);
+                    bRet = false;
+                }
+            }
+            return bRet;
+        }
+
+        /// <summary>
+        /// 1件をコピー（移動）する。既存の名前があれば例外
+        /// </summary>
+        protected virtual void Transfer(string srcPath, string dstPath)
+        {
+            if(m_mode == CopyMode.COPY)
+                File.Copy(srcPath, dstPath, false);
+            else
+                File.Move(srcPath, dstPath);
+        }
+
+        /// <summary>
+        /// path が使われていなければそのまま、使われていれば「名前 (2).拡張子」のように番号を付けた空き名を返す
+        /// </summary>
+        protected static string GetFreePath(string path)
+        {
+            string freePath = path;
+            for(int nNo = 2; File.Exists(freePath) || Directory.Exists(freePath); nNo++)
+                freePath = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + " (" + nNo + ")" + Path.GetExtension(path));
+            return freePath;
+        }
+
 	    public virtual bool Undo()
         {
 		    bool bRet = true;

@@ -15,6 +15,17 @@ namespace VoiceWriting
         {
         }
         
+        /// <summary>
+        /// フォルダを中身ごとコピー（移動）する。既存の名前や自分の中へのコピーは例外
+        /// </summary>
+        protected override void Transfer(string srcPath, string dstPath)
+        {
+            if(m_mode == CopyMode.COPY)
+                Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(srcPath, dstPath);
+            else
+                Directory.Move(srcPath, dstPath);
+        }
+
 	    public override bool Undo()
         {
             bool bRet = true;
@@ -28,9 +39,7 @@ namespace VoiceWriting
 					    {
 						    try
 						    {
-                                // Non-recursive delete, so a copied folder that is not empty
-                                // fails, is reported, and is left in place.
-                                Directory.Delete(dstFile);
+                                Directory.Delete(dstFile, true);
                             }
 						    catch(Exception e)
 						    {
@@ -69,5 +78,13 @@ namespace VoiceWriting
 		    }
 		    return bRet;
 	    }
+
+		public override IOperation Clone()
+        {
+            CopyFolders newObj = new CopyFolders(m_handle, m_mode);
+            newObj.m_srcPathList.AddRange(m_srcPathList);
+            newObj.m_dstPathList.AddRange(m_dstPathList);
+            return newObj;
+		}
     }
 }

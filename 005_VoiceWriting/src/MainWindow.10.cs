@@ -816,7 +816,7 @@ namespace VoiceWriting
 		        CopyFiles copyFile = operation as CopyFiles;
 		        // The popped operation is cast to CopyFiles even when its type is CopyFolders, so
 		        // the code relies on CopyFolders deriving from CopyFiles.
-		        if(copyFile.Mode == CopyFiles.CopyMode.EXTRACT)
+		        if(copyFile.Mode == CopyFiles.CopyMode.COPY)
 		            m_interClipboard.PushOperation(operation.Clone()); // アンドゥ用（解凍はファイルそのものは移動するわけではないので・・）
 		                
 		        
