@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 
 namespace VoiceWriting
 {
@@ -14,6 +15,47 @@ namespace VoiceWriting
         {
             m_deletePathList = deletePathList;
             m_handle = handle; 
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private struct SHFILEOPSTRUCT
+        {
+            public IntPtr hwnd;
+            public uint wFunc;
+            public string pFrom;
+            public string pTo;
+            public ushort fFlags;
+            public bool fAnyOperationsAborted;
+            public IntPtr hNameMappings;
+            public string lpszProgressTitle;
+        }
+        private const uint FO_DELETE = 0x0003;
+        private const ushort FOF_ALLOWUNDO = 0x0040;
+
+        [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
+        private static extern int SHFileOperation(ref SHFILEOPSTRUCT lpFileOp);
+
+        /// <summary>
+        /// ファイル（フォルダ）をごみ箱へ移す。Undo で VWundo.exe がごみ箱から元に戻す
+        /// </summary>
+        public virtual bool Do()
+        {
+            SHFILEOPSTRUCT fileOp = new SHFILEOPSTRUCT();
+            fileOp.hwnd = m_handle;
+            fileOp.wFunc = FO_DELETE;
+            //パスは\0で区切り、最後は\0\0で終える
+            fileOp.pFrom = string.Join("\0", m_deletePathList.ToArray()) + "\0";
+            fileOp.fFlags = FOF_ALLOWUNDO;
+            try
+            {
+                return SHFileOperation(ref fileOp) == 0 && !fileOp.fAnyOperationsAborted;
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine(e.Message);
+                MessageBox.Show(e.Message);
+                return false;
+            }
         }
 
         /// <summary>
