@@ -990,8 +990,8 @@ public class CKeyActionManager : IDisposable
         object objKey;
         object objFoot;
 
-        objKey = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                       RegistryManager.Kind.System, 
+        objKey = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                       RegistryManager.Kind.Setting, 
                                        REG_KEY_SETTINGACTION);
         if (objKey != null)
         {
@@ -1002,8 +1002,8 @@ public class CKeyActionManager : IDisposable
             m_strItem = RegistryManager.DEFAULT_KEYSETTING_KEY_ACTION;
         }
 
-        objKey = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                       RegistryManager.Kind.System, 
+        objKey = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                       RegistryManager.Kind.Setting, 
                                        REG_KEY_SETTINGKEY);
         if (objKey != null)
         {
@@ -1014,8 +1014,8 @@ public class CKeyActionManager : IDisposable
             m_strKey = RegistryManager.DEFAULT_KEYSETTING_KEY_CODE;
         }
 
-        objFoot = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                        RegistryManager.Kind.System, 
+        objFoot = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                        RegistryManager.Kind.Setting, 
                                         REG_KEY_SETTINGFOOT);
         if (objFoot != null)
         {
@@ -1139,10 +1139,11 @@ public class CKeyActionManager : IDisposable
 
         for (int i = 0; i < action.Length; i++)
         {
-            // The comparison is ordinal and case-sensitive. A stored entry must match
-            // Keys.ToString() output exactly, such as "Control+Space" or "D1", not the display
-            // text from GetKeyToString such as "Ctrl+Space" or "1".
-            if (strKeyCode.CompareTo(action[i]) == 0)
+            // A stored entry is a Keys name, such as "Control+Space" or "D1", not the display
+            // text from GetKeyToString such as "Ctrl+Space" or "1". It is compared as a Keys
+            // value, since names sharing a value ("PageUp"/"Prior") may be written either way.
+            Keys stored;
+            if (Enum.TryParse(action[i].Replace('+', ','), out stored) && stored == e.KeyData)
             {
                 if (i != -1)
                 {

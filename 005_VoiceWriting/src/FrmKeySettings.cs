@@ -268,8 +268,8 @@ namespace VoiceWriting
             this.btnOkoshiyasu.ImageBackGround_Disable = res.GetResouceImage("btn_l02_g");
 
             this.btnSave.ImageBackGround_Normal = res.GetResouceImage("btn_m17");
-            this.btnSave.ImageBackGround_Focus = res.GetResouceImage("btn_m17._r");
-            this.btnSave.ImageBackGround_Push = res.GetResouceImage("btn_m17._d");
+            this.btnSave.ImageBackGround_Focus = res.GetResouceImage("btn_m17_r");
+            this.btnSave.ImageBackGround_Push = res.GetResouceImage("btn_m17_d");
             this.btnSave.ImageBackGround_Disable = res.GetResouceImage("btn_m17_g");
 
             this.btnCancel.ImageBackGround_Normal = res.GetResouceImage("btn_m03");
@@ -306,7 +306,7 @@ namespace VoiceWriting
             {
                 // Each read falls back to its built-in default when the value is missing or
                 // reading throws, so the dialog always opens with values.
-                wsKeyAction = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+                wsKeyAction = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                                         FrmKeySettings.REG_KEY_SETTINGACTION).ToString();
             }
 
@@ -318,7 +318,7 @@ namespace VoiceWriting
 
             try
             {
-                wsKeyCode = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+                wsKeyCode = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                                     REG_KEY_SETTINGKEY).ToString();
             }
 
@@ -329,7 +329,7 @@ namespace VoiceWriting
             
             try
             {
-                wsFootSwitch = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+                wsFootSwitch = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                                      REG_KEY_SETTINGFOOT).ToString();
             }
 
@@ -424,8 +424,8 @@ namespace VoiceWriting
             {
                 // A missing or unparsable value falls back to 500 ms, the same number
                 // checkDefaultSet tests.
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                 RegistryManager.Kind.USER,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                 RegistryManager.Kind.Setting,
                                                                  FrmKeySettings.REG_KEY_SETTINGREW).ToString());
             }
 
@@ -443,8 +443,8 @@ namespace VoiceWriting
 
             try
             {
-                bAutoExecute = bool.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                     RegistryManager.Kind.USER,
+                bAutoExecute = bool.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                     RegistryManager.Kind.Setting,
                                                                      FrmKeySettings.REG_KEY_SETTINGAUTOEXECUTE).ToString());
             }
 
@@ -459,8 +459,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                 RegistryManager.Kind.USER,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                 RegistryManager.Kind.Setting,
                                                                  FrmKeySettings.REG_KEY_SETTINGFASTRE).ToString());
             }
 
@@ -476,8 +476,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                 RegistryManager.Kind.USER,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                 RegistryManager.Kind.Setting,
                                                                  FrmKeySettings.REG_KEY_SETTINGFAST).ToString());
             }
 
@@ -495,8 +495,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                        RegistryManager.Kind.USER,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                        RegistryManager.Kind.Setting,
                                                                         FrmKeySettings.REG_KEY_SETTINGMOVRIGHT).ToString());
             }
 
@@ -513,8 +513,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                        RegistryManager.Kind.USER,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                        RegistryManager.Kind.Setting,
                                                                         FrmKeySettings.REG_KEY_SETTINGMOVLEFT).ToString());
             }
 
@@ -545,8 +545,8 @@ namespace VoiceWriting
 
             try
             {
-                sKey = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                          RegistryManager.Kind.DEFAULT,
+                sKey = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                          RegistryManager.Kind.Default,
                                                           FrmKeySettings.REG_KEY_SETTINGKEY).ToString();
             }
 
@@ -557,8 +557,8 @@ namespace VoiceWriting
 
             try
             {
-                sFoot = m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                     RegistryManager.Kind.DEFAULT,
+                sFoot = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                     RegistryManager.Kind.Default,
                                                                      FrmKeySettings.REG_KEY_SETTINGFOOT).ToString();
             }
 
@@ -626,8 +626,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                 RegistryManager.Kind.DEFAULT,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                 RegistryManager.Kind.Default,
                                                                  FrmKeySettings.REG_KEY_SETTINGREW).ToString());
             }
 
@@ -644,8 +644,8 @@ namespace VoiceWriting
 
             try
             {
-                bAutoExecute = bool.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                     RegistryManager.Kind.DEFAULT,
+                bAutoExecute = bool.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                     RegistryManager.Kind.Default,
                                                                      FrmKeySettings.REG_KEY_SETTINGAUTOEXECUTE).ToString());
             }
 
@@ -659,8 +659,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding =int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                 RegistryManager.Kind.DEFAULT,
+                nRewinding =int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                 RegistryManager.Kind.Default,
                                                                  FrmKeySettings.REG_KEY_SETTINGFASTRE).ToString());
             }
 
@@ -676,8 +676,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting, 
-                                                                 RegistryManager.Kind.DEFAULT,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, 
+                                                                 RegistryManager.Kind.Default,
                                                                  FrmKeySettings.REG_KEY_SETTINGFAST).ToString());
             }
 
@@ -693,8 +693,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead( RegistryManager.Category.VoiceWriting, 
-                                                                           RegistryManager.Kind.DEFAULT,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead( RegistryManager.Category.KeySettings, 
+                                                                           RegistryManager.Kind.Default,
                                                                            FrmKeySettings.REG_KEY_SETTINGMOVRIGHT).ToString());
             }
 
@@ -710,8 +710,8 @@ namespace VoiceWriting
 
             try
             {
-                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.VoiceWriting,
-                                                                        RegistryManager.Kind.DEFAULT,
+                nRewinding = int.Parse(m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings,
+                                                                        RegistryManager.Kind.Default,
                                                                         FrmKeySettings.REG_KEY_SETTINGMOVLEFT).ToString());
             }
 
@@ -756,13 +756,13 @@ namespace VoiceWriting
             sFootSwitch += ",";
             sFootSwitch += cmbFunction2.SelectedItem.ToString();
 
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                REG_KEY_SETTINGACTION, sAction);
 
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                      REG_KEY_SETTINGKEY, sCode);
 
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGFOOT, sFootSwitch);
 
 
@@ -770,26 +770,26 @@ namespace VoiceWriting
             // dropped.
             bool bDeta = this.chkAutoExecute.Checked;
             int nParam = (int)this.numericUpDown1.Value;
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGREW, nParam.ToString());
 
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGAUTOEXECUTE, bDeta.ToString());
 
             int nParam2 = (int)this.numericUpDown2.Value;
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGFASTRE, nParam2.ToString());
 
             int nParam3 = (int)this.numericUpDown3.Value;
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting,RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings,RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGFAST, nParam3.ToString());
 
             int nParam4 = (int)this.numericUpDown4.Value;
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGMOVRIGHT, nParam4.ToString());
 
             int nParam5 = (int)this.numericUpDown5.Value;
-            m_RegMgr.RegistryWrite(RegistryManager.Category.VoiceWriting, RegistryManager.Kind.USER,
+            m_RegMgr.RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting,
                                                                       REG_KEY_SETTINGMOVLEFT, nParam5.ToString());
 
 
@@ -807,7 +807,7 @@ namespace VoiceWriting
             }
 
             OkoshiyasuBase objOkoshiyasu = null;
-            if (version == FrmOkoshiyasuImport.OkoshiyasuVersion.One)
+            if (version == FrmOkoshiyasuImport.OkoshiyasuVersion.VER_1)
             {
                 objOkoshiyasu = new OkoshiyasuOne();
             }
@@ -1874,7 +1874,7 @@ namespace VoiceWriting
                 string iniFilePath;
                 // The ini path comes from the install path of the version chosen in the import
                 // dialog.
-                if (fomr5.Version == FrmOkoshiyasuImport.OkoshiyasuVersion.One)
+                if (fomr5.Version == FrmOkoshiyasuImport.OkoshiyasuVersion.VER_1)
                 {
                     iniFilePath = wOkoshiyasu.GetIniFilePath(sibFileName1);
                 }
