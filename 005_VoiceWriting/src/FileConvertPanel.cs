@@ -166,8 +166,8 @@ namespace VoiceWriting
         {
             // コーデック
             int codec = RegistryManager.DEFAULT_CONVERT_CODEC;
-            object ocodec = this.m_RegMgr.RegistryRead(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_CODEC);
+            object ocodec = this.m_RegMgr.RegistryRead(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_CODEC);
             if (ocodec != null)
             {
                 codec = int.Parse(ocodec.ToString());
@@ -180,8 +180,8 @@ namespace VoiceWriting
 
             // サンプリングレート
             int samplingRate = RegistryManager.DEFAULT_CONVERT_SAMPLINGRATE;
-            object osamplingRate = this.m_RegMgr.RegistryRead(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_SAMPLINGRATE);
+            object osamplingRate = this.m_RegMgr.RegistryRead(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_SAMPLINGRATE);
             if (osamplingRate != null)
             {
                 samplingRate = int.Parse(osamplingRate.ToString());
@@ -194,8 +194,8 @@ namespace VoiceWriting
 
             // bit数
             int bit = RegistryManager.DEFAULT_CONVERT_BIT;
-            object obit = this.m_RegMgr.RegistryRead(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_BIT);
+            object obit = this.m_RegMgr.RegistryRead(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_BIT);
             if (obit != null)
             {
                 bit = int.Parse(obit.ToString());
@@ -208,8 +208,8 @@ namespace VoiceWriting
 
             // ビットレート
             int wma_bitRate = RegistryManager.DEFAULT_CONVERT_BITRATE;
-            object owma_bitRate = this.m_RegMgr.RegistryRead(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_BITRATE);
+            object owma_bitRate = this.m_RegMgr.RegistryRead(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_BITRATE);
             if (owma_bitRate != null)
             {
                 wma_bitRate = int.Parse(owma_bitRate.ToString());
@@ -228,8 +228,8 @@ namespace VoiceWriting
         {
             // コーデック
             int codec = this.cmbCodec.SelectedIndex;
-            bool result4 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_CODEC, codec.ToString());
+            bool result4 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_CODEC, codec.ToString());
             if (result4 != true)
             {
 #if DEBUG
@@ -240,8 +240,8 @@ namespace VoiceWriting
             // サンプリングレート
             int samplingRate = this.cmbSamplePerSec.SelectedIndex;
 
-            bool result2 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_SAMPLINGRATE, samplingRate.ToString());
+            bool result2 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_SAMPLINGRATE, samplingRate.ToString());
             if (result2 != true)
             {
                 #if DEBUG
@@ -252,8 +252,8 @@ namespace VoiceWriting
             // bit数
             int bit = this.cmbBitRateForWAV.SelectedIndex;
 
-            bool result1 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_BIT, bit.ToString());
+            bool result1 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_BIT, bit.ToString());
             if (result1 != true)
             {
                 #if DEBUG
@@ -264,8 +264,8 @@ namespace VoiceWriting
             // ビットレート
             int bitRate = this.cmbBitRateForWMA.SelectedIndex;
 
-            bool result3 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.VOICE_WRITING,
-                RegistryManager.Kind.USER_DIR, RegistryManager.REG_NAME_OTHER_CONVERT_BITRATE, bitRate.ToString());
+            bool result3 = this.m_RegMgr.RegistryWrite(RegistryManager.Category.Other,
+                RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_CONVERT_BITRATE, bitRate.ToString());
             if (result3 != true)
             {
                 #if DEBUG
@@ -379,6 +379,9 @@ namespace VoiceWriting
 			{
 				components.Dispose();
 			}
+			// シングルトンのコントローラーから破棄されたパネルを外す
+			m_FileConvertController.OnChangeConvertInfo -= changeConvertInfo;
+			m_FileConvertController.OnNotifyFinished -= notifyFinished;
 		}
 
         protected override void Dispose(bool disposing)
