@@ -210,8 +210,8 @@ namespace VoiceWriting
             {
                 // Read from the registry on each access. A missing or empty value falls back to
                 // DEFAULT_REPEAT, and text that is not a boolean throws FormatException.
-                Object o = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.Play,
-                                     CommonSource.RegistryManager.Kind.Cache,
+                Object o = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.PlayRangeSettings,
+                                     CommonSource.RegistryManager.Kind.Setting,
                                      CommonSource.RegistryManager.REG_NAME_PLAYRANGE_REPEAT);
                 bool ret = CommonSource.RegistryManager.DEFAULT_REPEAT;
                 if (o != null && !String.IsNullOrEmpty(o.ToString()))
