@@ -83,10 +83,7 @@ namespace VoiceWriting
             else
             {
                 string fileName = e.FileName;
-                // Strips the directory; with no backslash LastIndexOf returns -1 and Remove(0, 0)
-                // keeps the whole name.
-                int idx = fileName.LastIndexOf('\\');
-                lblFileName.Text = fileName.Remove(0, idx + 1);
+                lblFileName.Text = System.IO.Path.GetFileName(fileName);
                 levelIndicator.Value = VoiceSoundUtil.ConvSoundLvTodB(e.SoundLevel);
                 // Maps elapsed samples onto slider units in proportion to ZoomWindowWidth; for
                 // example 300 of 1200 samples with a width of 442 gives 110. ZoomWindowWidth must

@@ -1007,12 +1007,12 @@ namespace VoiceWriting
 		            
 		            // 変更後のパス名を取得
 		            string strDestNodeFullPath = m_StrFullPath;
-		            int    nPosition           = strDestNodeFullPath.LastIndexOf('\\');
+		            int    nPosition           = strDestNodeFullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 		            // Cuts the last path segment and appends the new label, so the renamed folder
 		            // stays in the same parent; assumes m_StrFullPath holds at least one
 		            // backslash, otherwise LastIndexOf returns -1 and Remove throws.
 		            strDestNodeFullPath       = strDestNodeFullPath.Remove(nPosition);
-		            strDestNodeFullPath       = strDestNodeFullPath + '\\' + e.Label;
+		            strDestNodeFullPath       = strDestNodeFullPath + System.IO.Path.DirectorySeparatorChar + e.Label;
 		            
 		            // 名前の変更 - Undo対応(createFolderがtrueならフォルダ新規作成のサブコマンド)
 		            RenameFile renameFile = new RenameFile(m_StrFullPath, strDestNodeFullPath);
@@ -1072,7 +1072,7 @@ namespace VoiceWriting
 		        //切り取り用
 		        if (null != pCopyFolders              &&
 		            CopyFiles.CopyMode.MOVE == pCopyFolders.Mode &&
-		            0 == pCopyFolders.Sources[0].CompareTo(e.Node.FullPath))
+		            0 == pCopyFolders.Sources[0].CompareTo(getFilePath(e.Node)))
 		        {
 		            //選択時のフォルダ範囲
 		            Rectangle r = Rectangle.Inflate(e.Bounds, 3, 0);
@@ -1145,7 +1145,7 @@ namespace VoiceWriting
 		        try
 		        {
 		            // このフォルダがクリックされた時にはフォルダ名を入れておく
-		            m_StrFullPath      = e.Node.FullPath;
+		            m_StrFullPath      = getFilePath(e.Node);
 		            // ノードの位置も記録しておく
 		            m_selectedNode     = e.Node;
 		            m_selectedNodeText = e.Node.Text;

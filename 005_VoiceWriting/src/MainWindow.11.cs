@@ -322,8 +322,9 @@ namespace VoiceWriting
                 // Colour is pushed into the item itself, and e.DrawText then paints using the
                 // SubItem's ForeColor and the chosen flags. The StringFormat is only configured
                 // and not passed to DrawText.
-                e.Item.ForeColor = fontColor.Color;
-                e.SubItem.ForeColor = fontColor.Color;
+                // Mono repaints the list whenever a colour is set, so only a changed colour is set.
+                if (e.Item.ForeColor != fontColor.Color) e.Item.ForeColor = fontColor.Color;
+                if (e.SubItem.ForeColor != fontColor.Color) e.SubItem.ForeColor = fontColor.Color;
 
                 //Listviewの子View情報Tag値に対して処理を行う。
                 int nType = int.Parse(FileListView.Columns[e.ColumnIndex].Tag.ToString());

@@ -545,7 +545,7 @@ namespace VoiceWriting {
             this.FileHenkanListView.Items.Clear();
             var tmpList = new ArrayList();
             // 選んだフォルダ以下のファイルを取得する
-            var dirName = FileHenkanTreeView.SelectedNode.FullPath + "\\";
+            var dirName = getFilePath(FileHenkanTreeView.SelectedNode) + "\\";
             try
             {
                 tmpList.AddRange(Directory.GetFiles(dirName, "*.wav"));
@@ -583,7 +583,7 @@ namespace VoiceWriting {
                 _mainCtrl.SetAppStatus(enumSystemStateID.enum_SYSSTATE_FILE_CONVERT);     // ステータスを変換中（変換中）に遷移させる
                 try
                 {
-                    var targetDir = FileHenkanTreeView.SelectedNode.FullPath;
+                    var targetDir = getFilePath(FileHenkanTreeView.SelectedNode);
                     var listviews = (ListView.SelectedListViewItemCollection)e.Data.GetData(typeof(ListView.SelectedListViewItemCollection));
                     var targetlist = new List<string>();
 
@@ -622,7 +622,7 @@ namespace VoiceWriting {
             _mainCtrl.SetAppStatus(enumSystemStateID.enum_SYSSTATE_FILE_CONVERT);     // ステータスを変換中（変換中）に遷移させる
             try
             {
-                var targetDir = FileHenkanTreeView.SelectedNode.FullPath;
+                var targetDir = getFilePath(FileHenkanTreeView.SelectedNode);
                 var items = FileListView.SelectedItems;
                 var targetlist = new List<string>();
                 foreach (ListViewItem e2 in items) {targetlist.Add(e2.Name); }

@@ -155,12 +155,12 @@ namespace VoiceWriting {
         private void SetFileList(string strPath) {
             ArrayList arrayList = new ArrayList();
             arrayList.Clear();
-            int num = strPath.LastIndexOf('\\');
+            int num = strPath.LastIndexOf(Path.DirectorySeparatorChar);
             int length = strPath.Length;
             // A trailing backslash is added when the path does not end in one, e.g. "C:\rec"
             // becomes "C:\rec\".
             if (num != length - 1) {
-                strPath += "\\";
+                strPath += Path.DirectorySeparatorChar;
             }
             try {
                 arrayList.AddRange(Directory.GetFiles(strPath, "*.wav"));
@@ -304,8 +304,7 @@ namespace VoiceWriting {
             }
             switch (nItem) {
                 case 200:
-                    int num = sound.FileName.LastIndexOf('\\');
-                    result = sound.FileName.Remove(0, num + 1);
+                    result = Path.GetFileName(sound.FileName);
                     break;
                 case 201:
                     long length = fileInfo.Length;

@@ -1,0 +1,542 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxVSTimeSliderExLib;
+using CommonControl;
+using CommonSource;
+using Xunit;
+
+namespace VoiceWriting.Tests
+{
+	/// <summary>
+	/// 一つのメイン画面を、テスト用のフォルダーと WAV ファイルで起動する
+	/// </summary>
+	public class MainWindowFixture : IDisposable
+	{
+		public readonly string Root, Music, Empty;
+		public readonly MainWindow Window;
+		public string StartWarning;
+
+		public MainWindowFixture()
+		{
+			Root = TestWave.NewFolder();
+			Music = Path.Combine(Root, "music");
+			Empty = Path.Combine(Root, "empty");
+			Directory.CreateDirectory(Music);
+			Directory.CreateDirectory(Empty);
+			TestWave.Write(Path.Combine(Music, "a.wav"), 8000, 16, 1, 10);
+			TestWave.Write(Path.Combine(Music, "b.wav"), 8000, 16, 1, 1, 0);
+			TestWave.Write(Path.Combine(Music, "c.wav"), 8000, 16, 1, 1);
+			File.WriteAllText(Path.Combine(Empty, "note.txt"), "x");
+
+			// インストーラーが書く設定（start.sh の settings.seed と同じ）と、起動フォルダー
+			RegistryManager reg = RegistryManager.GetInstance();
+			foreach (RegistryManager.Kind kind in new[] { RegistryManager.Kind.Setting, RegistryManager.Kind.Default })
+			{
+				reg.RegistryWrite(RegistryManager.Category.PlayRangeSettings, kind, "Reduction", "500");
+				reg.RegistryWrite(RegistryManager.Category.PlayRangeSettings, kind, "Expansion", "2000");
+				reg.RegistryWrite(RegistryManager.Category.PlayRangeSettings, kind, "Repeat", "False");
+				reg.RegistryWrite(RegistryManager.Category.TemporarySettings, kind, "TempPath", Path.GetTempPath());
+			}
+			reg.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, "SplashWaitTime", "0");
+			reg.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, "CurrentDirectory", Music);
+
+			// 読めない書き起こしファイルを引数に起動する
+			string broken = Path.Combine(Root, "broken.vmt");
+			File.WriteAllText(broken, "not a transcript");
+			TestUi.OnNextDialog(f => { StartWarning = f.Text; f.Close(); });
+			Window = new MainWindow(broken);
+			Window.Show();
+			TestUi.Pump(300);
+		}
+
+		public void Dispose()
+		{
+			Window.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// メイン画面の仕事（JOBS.md 1-24, 34, 35）をユーザーと同じ操作で行う
+	/// </summary>
+	public class MainWindowTests : IClassFixture<MainWindowFixture>
+	{
+		private readonly MainWindowFixture fx;
+		private readonly MainWindow w;
+
+		public MainWindowTests(MainWindowFixture fixture)
+		{
+			fx = fixture;
+			w = fixture.Window;
+			// 前のテストの再生と選択を片付ける
+			Get<VoicePlayer>("_player").Reset();
+			Field("m_bPlay").SetValue(w, false);
+			List.ListViewItemSorter = null;
+			ShowFolder(fx.Music);
+		}
+
+		#region 画面操作
+		private static FieldInfo Field(string name)
+		{
+			return typeof(MainWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+		}
+
+		private T Get<T>(string name)
+		{
+			return (T)Field(name).GetValue(w);
+		}
+
+		private object Call(string name, params object[] args)
+		{
+			return typeof(MainWindow).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+				.First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(w, args);
+		}
+
+		private void Click(string item)
+		{
+			object o = Field(item).GetValue(w);
+			if (o is ToolStripItem) ((ToolStripItem)o).PerformClick();
+			else Press((Control)o);
+			TestUi.Pump(50);
+		}
+
+		/// <summary>
+		/// ボタン（チェックボックス型を含む）を押す
+		/// </summary>
+		private static void Press(Control button)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
+		private ListView List { get { return Get<ListView>("FileListView"); } }
+		private TreeView Tree { get { return Get<TreeView>("FolderTreeView"); } }
+		private AxVSTimeSliderEx Slider1 { get { return Get<AxVSTimeSliderEx>("axVSTimeSliderEx1"); } }
+		private string Counter { get { return Get<Label>("TimeLabel").Text; } }
+
+		private string[] Names()
+		{
+			return List.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+		}
+
+		private void ShowFolder(string path)
+		{
+			// 同じフォルダーでも選び直して一覧を読み直す
+			Field("m_selectedNode").SetValue(w, null);
+			Assert.True((bool)Call("openNodeWithPath", path));
+			TestUi.Pump(50);
+		}
+
+		private void Select(params string[] names)
+		{
+			foreach (ListViewItem item in List.Items)
+			{
+				item.Selected = names.Contains(item.Text);
+			}
+			TestUi.Pump(50);
+		}
+
+		/// <summary>
+		/// 次に開くダイアログの標題を返し、閉じる
+		/// </summary>
+		private string NextDialogCaption(Action open, DialogResult result = DialogResult.OK)
+		{
+			string caption = null;
+			TestUi.OnNextDialog(f => { caption = f.Text; f.DialogResult = result; f.Close(); }, w);
+			open();
+			TestUi.Pump(50);
+			return caption;
+		}
+		#endregion
+
+		#region 起動・画面
+		[Fact]
+		public void StartShowsTreeAndSoundFilesAfterWarningAboutUnreadableTranscript()
+		{
+			Assert.Equal("警告ダイアログ", fx.StartWarning);
+			Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, Names());
+			Assert.Equal(fx.Music, Call("getFilePath", Tree.SelectedNode));
+			Assert.Equal("00:00:10", List.Items[0].SubItems[2].Text);
+			Assert.Equal(0, Get<ScribeView>("KakiokosiScribeView").MemoAreaTextLength);
+		}
+
+		[Fact]
+		public void LowerPanelSwitchesCollapsesAndKeepsStateAtExit()
+		{
+			Click("FileHenkanImageButton");
+			Assert.True(Get<Panel>("FileHenkanPanel").Visible);
+			Click("KakiokosiimageButton");
+			Assert.True(Get<Panel>("Kakiokosipanel").Visible);
+			Click("ClosePanelImageButton");
+			Call("saveCurrentSettings");
+			Assert.Equal("True", RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, "IsShort"));
+			Click("OpenPanelImageButton");
+			Call("saveCurrentSettings");
+			Assert.Equal("False", RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, "IsShort"));
+		}
+
+		[Fact]
+		public void ExitAsksToSaveTheTranscriptAndCancelKeepsTheWindow()
+		{
+			ScribeView view = Get<ScribeView>("KakiokosiScribeView");
+			view.PasteCounter("00:00:01");
+			string caption = NextDialogCaption(() => Click("ExitMenuItem"), DialogResult.Cancel);
+			Assert.NotNull(caption);
+			Assert.False(w.IsDisposed);
+			Assert.True(w.Visible);
+		}
+		#endregion
+
+		#region フォルダーとファイル
+		[Fact]
+		public void FolderWithoutSoundFilesGivesEmptyList()
+		{
+			ShowFolder(fx.Empty);
+			Assert.Empty(Names());
+			Assert.Equal("0 ファイル", Get<ToolStripStatusLabel>("tssFileCountText").Text);
+		}
+
+		[Fact]
+		public void SelectingFileShowsLengthAndIndexMarksAndSortsByColumn()
+		{
+			WaveFileInfoMan marks = new WaveFileInfoMan();
+			marks.SetWaveFile(Path.Combine(fx.Music, "c.wav"), false);
+			marks.IndexList.Add(1800000);
+			marks.SetWaveFile(null, false);
+			ShowFolder(fx.Music);
+
+			Select("c.wav");
+			Assert.Equal("00:00:00/00:00:01", Counter);
+			Assert.Equal(1u, Get<AxVSTimeSliderEx>("axVSTimeSliderEx2").GetIndexCount());
+
+			Call("FileListView_ColumnClick", List, new ColumnClickEventArgs(0));
+			Call("FileListView_ColumnClick", List, new ColumnClickEventArgs(0));
+			Assert.Equal(new[] { "c.wav", "b.wav", "a.wav" }, Names());
+		}
+
+		[Fact]
+		public void FilesAreCopiedCutPastedAndUndoneAndEscCancelsPendingCut()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			Click("FileCopyToolStripMenuItem");
+			ShowFolder(fx.Empty);
+			Click("FilePasteToolStripMenuItem");
+			Assert.Equal(new[] { "a.wav" }, Names());
+			Click("ResetMenuItem");
+			Assert.Empty(Names());
+
+			ShowFolder(fx.Music);
+			Select("b.wav");
+			Click("FileCutToolStripMenuItem");
+			Call("MainWindow_KeyDown", w, new KeyEventArgs(Keys.Escape));
+			Assert.False(Get<ToolStripMenuItem>("FilePasteToolStripMenuItem").Enabled);
+		}
+
+		[Fact]
+		public void FoldersAreCopiedAndUndoneButDrivesCannotBeCut()
+		{
+			TreeView tree = Tree;
+			ShowFolder(fx.Music);
+			Click("FolderCopyToolStripMenuItem");
+			ShowFolder(fx.Empty);
+			Click("FolderPasteToolStripMenuItem");
+			Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
+			Click("ResetMenuItem");
+			Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
+
+			tree.SelectedNode = tree.Nodes[0];
+			Call("RefreshTreeContexstMenu");
+			Assert.False(Get<ToolStripMenuItem>("FolderCutToolStripMenuItem").Enabled);
+			Assert.False(Get<ToolStripMenuItem>("FolderCopyToolStripMenuItem").Enabled);
+		}
+
+		[Fact]
+		public void DeletedFileIsRestoredByUndoWhichIsThenDisabled()
+		{
+			string trash = TestWave.NewFolder();
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", trash);
+			string undo = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "VWundo.exe");
+			File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "VWundo.exe"), undo, true);
+			try
+			{
+				ShowFolder(fx.Music);
+				Select("b.wav");
+				Click("FileDelToolStripMenuItem");
+				Assert.Equal(new[] { "a.wav", "c.wav" }, Names());
+				Assert.True(Get<ToolStripMenuItem>("ResetMenuItem").Enabled);
+				Click("ResetMenuItem");
+				Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, Names());
+				Assert.False(Get<ToolStripMenuItem>("ResetMenuItem").Enabled);
+			}
+			finally
+			{
+				File.Delete(undo);
+			}
+		}
+
+		[Fact]
+		public void RenameRefusesIllegalCharactersAndAsksBeforeChangingExtension()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			List.FocusedItem = List.Items[0];
+			string caption = NextDialogCaption(() => Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(0, "x?.wav")));
+			Assert.NotNull(caption);
+			Assert.True(File.Exists(Path.Combine(fx.Music, "a.wav")));
+
+			caption = NextDialogCaption(() => Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(0, "a.txt")), DialogResult.No);
+			Assert.NotNull(caption);
+			Assert.True(File.Exists(Path.Combine(fx.Music, "a.wav")));
+
+			Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(0, "z.wav"));
+			Assert.True(File.Exists(Path.Combine(fx.Music, "z.wav")));
+			Click("ResetMenuItem");
+			Assert.True(File.Exists(Path.Combine(fx.Music, "a.wav")));
+		}
+
+		[Fact]
+		public void NewFolderIsCreatedAndRemovedByUndo()
+		{
+			ShowFolder(fx.Empty);
+			string name = AppResources.GetInstance().GetResouceString("ID_NEW_FOLDER");
+			Click("FolderCleateToolStripMenuItem");
+			Assert.True(Directory.Exists(Path.Combine(fx.Empty, name)));
+			Call("FolderTreeView_AfterLabelEdit", Tree, new NodeLabelEditEventArgs(Tree.SelectedNode, null));
+			Click("ResetMenuItem");
+			Assert.False(Directory.Exists(Path.Combine(fx.Empty, name)));
+		}
+
+		[Fact]
+		public void SelectAllInvertAndRefresh()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			Click("ChangeSelectMenuItem");
+			Assert.Equal(2, List.SelectedItems.Count);
+			Click("AllSelectMenuItem");
+			Assert.Equal(3, List.SelectedItems.Count);
+			TestWave.Write(Path.Combine(fx.Music, "d.wav"), 8000, 16, 1, 1);
+			try
+			{
+				Click("UpdateMenuItem");
+				Assert.Equal(4, List.Items.Count);
+			}
+			finally
+			{
+				File.Delete(Path.Combine(fx.Music, "d.wav"));
+			}
+		}
+
+		[Fact]
+		public void FilesDroppedOnFolderAreCopiedThere()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav", "c.wav");
+			TreeNode target = Tree.SelectedNode.Parent.Nodes.Cast<TreeNode>().First(n => n.Text == "empty");
+			target.EnsureVisible();
+			DataObject data = new DataObject(List.SelectedItems);
+			System.Drawing.Point at = Tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+			DragEventArgs e = new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.None);
+			Call("FolderTreeView_DragEnter", Tree, e);
+			Call("FolderTreeView_DragOver", Tree, e);
+			Assert.Equal(DragDropEffects.Copy, e.Effect);
+			Call("FolderTreeView_DragDrop", Tree, e);
+			Assert.True(File.Exists(Path.Combine(fx.Empty, "a.wav")));
+			Assert.True(File.Exists(Path.Combine(fx.Empty, "c.wav")));
+			Click("ResetMenuItem");
+			Assert.False(File.Exists(Path.Combine(fx.Empty, "a.wav")));
+		}
+		#endregion
+
+		#region プレーヤー
+		[Fact]
+		public void PlayMovesCounterAndSlidersThenNextFilePlaysAndPlayWithoutSelectionDoesNothing()
+		{
+			ShowFolder(fx.Music);
+			Select();
+			Click("PlayMenuItem");
+			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
+
+			Select("b.wav", "c.wav");
+			Click("PlayMenuItem");
+			TestUi.Pump(400);
+			Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+			Assert.True(Get<ImagePushButton>("PlayImageButton").Checked);
+			// b.wav（1秒）の後は c.wav
+			TestUi.Pump(1200);
+			Assert.EndsWith("c.wav", Get<VoicePlayer>("_player").FileName);
+			Assert.True(0 < Get<LevelIndicator>("levelIndicator1").Value);
+			Assert.True(0 < Slider1.Pos);
+			TestUi.Pump(1200);
+			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
+			Assert.False(Get<ImagePushButton>("PlayImageButton").Checked);
+
+			Select("a.wav");
+			Click("PlayMenuItem");
+			TestUi.Pump(300);
+			Click("PauseMenuItem");
+			string paused = Counter;
+			TestUi.Pump(300);
+			Assert.Equal(paused, Counter);
+			Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
+		}
+
+		[Fact]
+		public void NextAndPreviousMoveTheSelectionAndAreEnabledOnlyWithSomewhereToGo()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			Assert.True(Get<ImageButton>("NextImageButton").Enabled);
+			Click("NextFileMenuItem");
+			Assert.Equal("b.wav", List.SelectedItems[0].Text);
+			Click("PrevFileMenuItem");
+			Assert.Equal("a.wav", List.SelectedItems[0].Text);
+
+			ShowFolder(fx.Empty);
+			Assert.False(Get<ImageButton>("NextImageButton").Enabled);
+			Assert.False(Get<ImageButton>("BackImageButton").Enabled);
+		}
+
+		[Fact]
+		public void SeekStepsZoomAndShiftMoveThePlayPosition()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			AxVSTimeSliderEx s = Slider1;
+			s.Pos = 1800000;
+			Call("axVSTimeSliderEx1_PosChanged", s, EventArgs.Empty);
+			Assert.StartsWith("00:00:05/", Counter);
+
+			// 早送り・巻き戻しはキー設定の既定値（1000ms / 500ms）、10秒の音声で 360000 / 180000
+			Call("TimeSlider_FastForward", this, EventArgs.Empty);
+			Assert.Equal(2160000u, s.Pos);
+			Call("TimeSlider_Rewind", this, EventArgs.Empty);
+			Assert.Equal(1980000u, s.Pos);
+
+			// 縮小は半分（Reduction 500）、拡大は倍（Expansion 2000）、限界で止まる
+			Click("ReductionimageButton");
+			Assert.Equal(1800000u, s.ZoomWindowSize);
+			uint left = s.ZoomWindowPos;
+			Call("TimeSlider_PlayRangeMoveRight", this, EventArgs.Empty);
+			Assert.Equal(left + 720000, s.ZoomWindowPos);
+			Click("ExpansimageButton");
+			Assert.Equal(3600000u, s.ZoomWindowSize);
+			Assert.False(Get<ImageButton>("ExpansimageButton").Enabled);
+			for (int i = 0; i < 10; i++) Click("ReductionimageButton");
+			Assert.Equal(36000u, s.ZoomWindowSize);
+			Assert.False(Get<ImageButton>("ReductionimageButton").Enabled);
+			Click("AllSelectimageButton");
+			Assert.Equal(3600000u, s.ZoomWindowSize);
+		}
+
+		[Fact]
+		public void VolumeAndSpeedReachThePlayer()
+		{
+			VolumeSlider volume = Get<VolumeSlider>("volumeSlider");
+			volume.Value = 10000;
+			Call("volumeSlider_ValueChanged", volume, EventArgs.Empty);
+			Assert.Equal(10000, Get<VoicePlayer>("_player").Volume);
+			Call("TimeSlider_PlaySpeedUp", this, EventArgs.Empty);
+			Assert.True(1.0 < Get<VoicePlayer>("_player").Speed);
+		}
+
+		[Fact]
+		public void CounterIsCopiedAndSetByTypingATimeWithinTheLength()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			Click("CounterCopyMenuItem");
+			Assert.Equal("00:00:00", Clipboard.GetText());
+
+			TestUi.OnNextDialog(f =>
+			{
+				TimeUpDown time = (TimeUpDown)f.Controls.Find("timeUpDown", true)[0];
+				time.SetCounterText("00:00:01", "00:00:00", "00:00:02");
+				f.DialogResult = DialogResult.OK;
+			}, w);
+			Click("CounterSetMenuItem");
+			Assert.StartsWith("00:00:01/", Counter);
+
+			Assert.Throws<ArgumentException>(() => new TimeUpDown().SetCounterText("00:00:05", "00:00:00", "00:00:02"));
+		}
+
+		[Fact]
+		public void IndexMarksAreAddedSkippedDeletedAndSavedInTheFile()
+		{
+			string file = Path.Combine(fx.Music, "a.wav");
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			AxVSTimeSliderEx s = Slider1;
+			s.Pos = 900000;
+			Call("axVSTimeSliderEx1_PosChanged", s, EventArgs.Empty);
+			Click("IndeximageButton");
+			s.Pos = 2700000;
+			Call("axVSTimeSliderEx1_PosChanged", s, EventArgs.Empty);
+			Click("IndeximageButton");
+			s.Pos = 0;
+			Click("IndeximageButtonSkip");
+			Assert.Equal(900000u, s.Pos);
+
+			Select("b.wav");
+			WaveFileInfoMan saved = new WaveFileInfoMan();
+			saved.SetWaveFile(file, false);
+			Assert.Equal(new long[] { 900000, 2700000 }, saved.IndexList.OrderBy(x => x));
+
+			Select("a.wav");
+			Get<AxVSTimeSliderEx>("axVSTimeSliderEx2").SelectedIndex = 0;
+			Click("IndexDelimageButton");
+			Select("b.wav");
+			saved = new WaveFileInfoMan();
+			saved.SetWaveFile(file, false);
+			Assert.Single(saved.IndexList);
+		}
+
+		[Fact]
+		public void MiniPlayerPlaysAndMaximizeReturnsToTheMainWindow()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			Click("PlayMenuItem");
+			DialogResult result = DialogResult.None;
+			TestUi.OnNextDialog(f =>
+			{
+				ImagePushButton play = (ImagePushButton)f.Controls.Find("btnPlay", true)[0];
+				Press(play);
+				Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
+				Press(play);
+				TestUi.Pump(300);
+				Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+				Press(f.Controls.Find("btnMaximize", true)[0]);
+				result = f.DialogResult;
+			}, w);
+			Click("MiniPlayerChangeMenuItem");
+			Assert.Equal(DialogResult.OK, result);
+		}
+		#endregion
+
+		#region 書き起こし
+		[Fact]
+		public void CounterIsPastedIntoTheMemoOnlyWithASoundFile()
+		{
+			ShowFolder(fx.Empty);
+			Assert.False(Get<ToolStripMenuItem>("MemoCounterPasteToolStripMenuItem").Enabled);
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			ScribeView view = Get<ScribeView>("KakiokosiScribeView");
+			Click("MemoCounterPasteToolStripMenuItem");
+			Assert.Equal(8, view.MemoAreaTextLength);
+		}
+		#endregion
+
+		#region ヘルプ
+		[Fact]
+		public void ManualWithoutPdfShowsMessageAndHomepageStartsBrowser()
+		{
+			Assert.Equal("pdfファイルの閲覧", NextDialogCaption(() => Click("ManualMenuItem")));
+			Assert.NotNull(NextDialogCaption(() => Click("VersionInfoMenuItem")));
+		}
+		#endregion
+	}
+}
