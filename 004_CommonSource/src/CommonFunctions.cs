@@ -96,6 +96,10 @@ namespace CommonSource
 					}
 				}
 			}
+			catch (PlatformNotSupportedException)
+			{
+				// ACL のない環境（Mono on Linux）: 拒否規則なしとして扱う
+			}
 			catch (Exception ex)
 			{
 				System.Diagnostics.Debug.WriteLine(dir + "is not writable. e->Message=" + ex.Message);

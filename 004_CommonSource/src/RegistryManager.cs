@@ -75,7 +75,7 @@ namespace CommonSource {
 
 
 		// 一時ファイル設定
-		public static String	DEFAULT_TEMPSETTING_TEMPPATH = System.Environment.GetEnvironmentVariable("TEMP", System.EnvironmentVariableTarget.User);
+		public static String	DEFAULT_TEMPSETTING_TEMPPATH = System.IO.Path.GetTempPath();
 
 
 		// 再生範囲設定

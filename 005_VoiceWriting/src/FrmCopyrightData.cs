@@ -6,8 +6,7 @@ namespace VoiceWriting
     public partial class FrmCopyrightData : Form
     {
         /// <summary>
-        /// Not read anywhere in this class; the displayed notices come from the designer label
-        /// texts.
+        /// 自社の著作権表示（Voice Writing の行）
         /// </summary>
         private static string CR_VSC = "Copyright (C) 2009 NordaVo Co. Ltd.";
 
@@ -59,6 +58,15 @@ namespace VoiceWriting
             //サウンドアーチェリーと超驚録は未表示
             this.lblSoundArchery.Text = string.Empty;
             this.lblRyusys.Text = string.Empty;
+        }
+
+        /// <summary>
+        /// 著作権情報の設定
+        /// </summary>
+        private void setCopyrightData()
+        {
+            // Voice Writing の行：製品名の下に自社の著作権表示（ライブラリーの行はデザイナ・リソースの表示）
+            this.lblVoiceWriting.Text = "Voice Writing Professional Edition Ver.1.00\r\n" + CR_VSC;
         }
 
         /// <summary>

@@ -150,14 +150,14 @@ namespace VoiceWriting
 			//get Items to display from registry
 			//
 			string strODisplayVal;
-			object o1 = m_RegMgr.RegistryRead(RegistryManager.Category.dmsetting, RegistryManager.Kind.def, REG_KEY_ODERDISPLAY);
+			object o1 = m_RegMgr.RegistryRead(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Default, REG_KEY_ODERDISPLAY);
 			if (o1 != null)
 				strODisplayVal = o1.ToString();
 			else
 				strODisplayVal = RegistryManager.DEFAULT_DISPLAY_ORDERED_ITEM;
 
 			string strCDisplayVal;
-			object o2 = m_RegMgr.RegistryRead(RegistryManager.Category.dmsetting, RegistryManager.Kind.def, REG_KEY_CHECKDISPLAY);
+			object o2 = m_RegMgr.RegistryRead(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Default, REG_KEY_CHECKDISPLAY);
 			if (o2 != null)
 				strCDisplayVal = o2.ToString();
 			else
@@ -199,14 +199,14 @@ namespace VoiceWriting
 			//get Items to display from registry
 			//
 			string strODisplayVal;
-			object o1 = m_RegMgr.RegistryRead(RegistryManager.Category.dmsetting, RegistryManager.Kind.cur, REG_KEY_ODERDISPLAY);
+			object o1 = m_RegMgr.RegistryRead(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Setting, REG_KEY_ODERDISPLAY);
 			if (o1 != null)
 				strODisplayVal = o1.ToString();
 			else
 				strODisplayVal = RegistryManager.DEFAULT_DISPLAY_ORDERED_ITEM;
 
 			string strCDisplayVal;
-			object o2 = m_RegMgr.RegistryRead(RegistryManager.Category.dmsetting, RegistryManager.Kind.cur, REG_KEY_CHECKDISPLAY);
+			object o2 = m_RegMgr.RegistryRead(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Setting, REG_KEY_CHECKDISPLAY);
 			if (o2 != null)
 				strCDisplayVal = o2.ToString();
 			else
@@ -279,8 +279,8 @@ namespace VoiceWriting
 			int nLenChecked = strCheckedItems.LastIndexOf(',');
 			strCheckedItems = strCheckedItems.Substring(0, nLenChecked);
 
-			m_RegMgr.RegistryWrite(RegistryManager.Category.dmsetting, RegistryManager.Kind.cur, REG_KEY_ODERDISPLAY, strItems);
-			m_RegMgr.RegistryWrite(RegistryManager.Category.dmsetting, RegistryManager.Kind.cur, REG_KEY_CHECKDISPLAY, strCheckedItems);
+			m_RegMgr.RegistryWrite(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Setting, REG_KEY_ODERDISPLAY, strItems);
+			m_RegMgr.RegistryWrite(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Setting, REG_KEY_CHECKDISPLAY, strCheckedItems);
 
 		}
 
@@ -294,8 +294,8 @@ namespace VoiceWriting
 			string strItems = "200,201,202,203,204,205,206,207,208,209,210,211,212";
 			string strCheckedItems = "200,201,202,203,204,205,206";
 
-			m_RegMgr.RegistryWrite(RegistryManager.Category.dmsetting, RegistryManager.Kind.def, REG_KEY_ODERDISPLAY, strItems);
-			m_RegMgr.RegistryWrite(RegistryManager.Category.dmsetting, RegistryManager.Kind.def, REG_KEY_CHECKDISPLAY, strCheckedItems);
+			m_RegMgr.RegistryWrite(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Default, REG_KEY_ODERDISPLAY, strItems);
+			m_RegMgr.RegistryWrite(RegistryManager.Category.DisplaySettings, RegistryManager.Kind.Default, REG_KEY_CHECKDISPLAY, strCheckedItems);
 		}
 
 		/// <summary>

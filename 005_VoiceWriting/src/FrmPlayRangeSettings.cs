@@ -171,7 +171,7 @@ namespace VoiceWriting
 		{
 			int iExpansion;
 			int iReduction;
-			object objReduction = m_RegMgr.RegistryRead( RegistryManager.Category.VW_SETTING, RegistryManager.Kind.CURRENT_SETTING, FrmPlayRangeSettings.REG_KEY_REDUCTION );
+			object objReduction = m_RegMgr.RegistryRead( RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, FrmPlayRangeSettings.REG_KEY_REDUCTION );
 			if( objReduction == null )
 			{
 				//既定値
@@ -189,7 +189,7 @@ namespace VoiceWriting
 			this.txtReduction.Text = string.Format( "{0:###.0}", (float)( iReduction / 10.0 ));
 			this.srlReduction.Value = iReduction;
 
-			object objExpansion = m_RegMgr.RegistryRead( RegistryManager.Category.VW_SETTING, RegistryManager.Kind.CURRENT_SETTING, FrmPlayRangeSettings.REG_KEY_EXPANSION );
+			object objExpansion = m_RegMgr.RegistryRead( RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, FrmPlayRangeSettings.REG_KEY_EXPANSION );
 			if( objExpansion == null )
 			{
 				//既定値
@@ -203,7 +203,7 @@ namespace VoiceWriting
 			this.srlExpansion.Value = iExpansion;
 
 			bool bRepeat;
-			object objRepeat = m_RegMgr.RegistryRead( RegistryManager.Category.VW_SETTING, RegistryManager.Kind.CURRENT_SETTING, REG_KEY_REPEAT );
+			object objRepeat = m_RegMgr.RegistryRead( RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, REG_KEY_REPEAT );
 			if( objRepeat == null )
 			{
 				bRepeat = RegistryManager.DEFAULT_REPEAT;
@@ -223,7 +223,7 @@ namespace VoiceWriting
 		{
 			int iExpansion;
 			int iReduction;
-			object objReduction = m_RegMgr.RegistryRead( RegistryManager.Category.VW_SETTING, RegistryManager.Kind.DEFAULT_SETTING, FrmPlayRangeSettings.REG_KEY_REDUCTION );
+			object objReduction = m_RegMgr.RegistryRead( RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Default, FrmPlayRangeSettings.REG_KEY_REDUCTION );
 			if( objReduction == null )
 			{
 				//既定値
@@ -238,7 +238,7 @@ namespace VoiceWriting
 			this.txtReduction.Text = string.Format( "{0:###.0}", (float)( iReduction / 10.0 ));
 			this.srlReduction.Value = iReduction;
 
-			object objExpansion = m_RegMgr.RegistryRead( RegistryManager.Category.VW_SETTING, RegistryManager.Kind.DEFAULT_SETTING, FrmPlayRangeSettings.REG_KEY_EXPANSION );
+			object objExpansion = m_RegMgr.RegistryRead( RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Default, FrmPlayRangeSettings.REG_KEY_EXPANSION );
 			if( objExpansion == null )
 			{
 				//既定値
@@ -252,7 +252,7 @@ namespace VoiceWriting
 			this.srlExpansion.Value = iExpansion;
 
 			bool bRepeat;
-			object objRepeat = m_RegMgr.RegistryRead( RegistryManager.Category.VW_SETTING, RegistryManager.Kind.DEFAULT_SETTING, REG_KEY_REPEAT );
+			object objRepeat = m_RegMgr.RegistryRead( RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Default, REG_KEY_REPEAT );
 			if( objRepeat == null )
 			{
 				bRepeat = RegistryManager.DEFAULT_REPEAT;
@@ -676,18 +676,18 @@ namespace VoiceWriting
 			int iExpansion = this.srlExpansion.Value;
 			bool bRepeat = chkPlayRepeat.Checked;
 
-			m_RegMgr.RegistryWrite( RegistryManager.Category.VW_SETTING,
-				RegistryManager.Kind.CURRENT_SETTING,
+			m_RegMgr.RegistryWrite( RegistryManager.Category.PlayRangeSettings,
+				RegistryManager.Kind.Setting,
 				REG_KEY_REDUCTION,
 				iReduction.ToString() );
 
-			m_RegMgr.RegistryWrite( RegistryManager.Category.VW_SETTING,
-				RegistryManager.Kind.CURRENT_SETTING,
+			m_RegMgr.RegistryWrite( RegistryManager.Category.PlayRangeSettings,
+				RegistryManager.Kind.Setting,
 				REG_KEY_EXPANSION,
 				iExpansion.ToString() );
 
-			m_RegMgr.RegistryWrite( RegistryManager.Category.VW_SETTING,
-				RegistryManager.Kind.CURRENT_SETTING,
+			m_RegMgr.RegistryWrite( RegistryManager.Category.PlayRangeSettings,
+				RegistryManager.Kind.Setting,
 				REG_KEY_REPEAT,
 				bRepeat.ToString() );
 		}

@@ -92,7 +92,7 @@ namespace VoiceWriting
             string rootPath = string.Empty;
             // A missing registry value returns false right away and does not write the default,
             // unlike an empty value.
-            object obj2 = manager.RegistryRead(RegistryManager.Category.ONSEI, RegistryManager.Kind.User, RegistryManager.REG_NAME_TEMPSETTING_TEMPPATH);
+            object obj2 = manager.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_TEMPSETTING_TEMPPATH);
             if (obj2 != null)
             {
                 rootPath = obj2.ToString();
@@ -139,7 +139,7 @@ namespace VoiceWriting
         public static void SaveDefaultSetting()
         {
             RegistryManager manager = RegistryManager.GetInstance();
-            manager.RegistryWrite(RegistryManager.Category.ONSEI, RegistryManager.Kind.User, RegistryManager.REG_NAME_TEMPSETTING_TEMPPATH, RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH);
+            manager.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_TEMPSETTING_TEMPPATH, RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH);
         }
 
         private void setResources()
@@ -170,11 +170,11 @@ namespace VoiceWriting
             {
                 // A missing value makes ToString throw on null, so the catch also covers the first
                 // run and falls back to the user TEMP variable.
-                str = this.m_RegMgr.RegistryRead(RegistryManager.Category.ONSEI, RegistryManager.Kind.User, REG_KEY_TEMPFULLPATH).ToString();
+                str = this.m_RegMgr.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, REG_KEY_TEMPFULLPATH).ToString();
             }
             catch (Exception)
             {
-                str = System.Environment.GetEnvironmentVariable("TEMP", EnvironmentVariableTarget.User);
+                str = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
             }
             this.txtTempPath.Text = str;
         }
@@ -184,11 +184,11 @@ namespace VoiceWriting
             string str = null;
             try
             {
-                str = this.m_RegMgr.RegistryRead(RegistryManager.Category.ONSEI, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH).ToString();
+                str = this.m_RegMgr.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH).ToString();
             }
             catch (Exception)
             {
-                str = System.Environment.GetEnvironmentVariable("TEMP", EnvironmentVariableTarget.User);
+                str = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
             }
             this.txtTempPath.Text = str;
         }
@@ -196,13 +196,13 @@ namespace VoiceWriting
         private void saveSettings()
         {
             string str = this.txtTempPath.Text;
-            this.m_RegMgr.RegistryWrite(RegistryManager.Category.ONSEI, RegistryManager.Kind.User, REG_KEY_TEMPFULLPATH, str);
+            this.m_RegMgr.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, REG_KEY_TEMPFULLPATH, str);
         }
 
         private void setDefaultPath()
         {
-            string environmentVariable = System.Environment.GetEnvironmentVariable("TEMP", EnvironmentVariableTarget.User);
-            this.m_RegMgr.RegistryWrite(RegistryManager.Category.ONSEI, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH, environmentVariable);
+            string environmentVariable = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
+            this.m_RegMgr.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH, environmentVariable);
         }
 
         private bool IsErrorDrive(string dirPath)
@@ -439,7 +439,7 @@ namespace VoiceWriting
                 // Subscribers receive this window ID on every successful OK, even if the path did
                 // not change.
                 ChangeSettingEventArgs e2 = new ChangeSettingEventArgs {
-                    SettingWindow = ChangeSettingEventArgs.SettingWindowID.PlayRangeSetting
+                    SettingWindow = ChangeSettingEventArgs.SettingWindowID.TemporarySetting
                 };
                 // Copying the delegate first keeps a handler removed on another thread from
                 // leaving a null between the check and the call.

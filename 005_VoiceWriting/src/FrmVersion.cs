@@ -193,6 +193,17 @@ namespace VoiceWriting
         }
 
         /// <summary>
+        /// エディション・バージョン設定
+        /// </summary>
+        private void setCurrentSetting()
+        {
+            // エディション
+            this.lblEdition.Text = this.m_RegMgr.AppEdition.ToString() + " Edition";
+            // バージョン
+            this.lblVersion.Text = "Ver." + this.m_RegMgr.AppVersion;
+        }
+
+        /// <summary>
         /// Designer で変更するとコード生成位置が並べ替えられるデザイナ サポートに必要です。
         /// </summary>
         private void InitializeComponent()
@@ -614,6 +625,17 @@ namespace VoiceWriting
             // Names the browser executable directly rather than the system default browser.
             // Process.Start throws when it cannot start the process, and nothing here catches
             // that.
+            Process.Start("IExplore.exe", "http://product.example/");
+        }
+
+        /// <summary>
+        /// お問い合わせボタンを押した時のイベント
+        /// </summary>
+        /// <param name="sender">[I] Object Event Sender</param>
+        /// <param name="e">[I] Event Argument</param>
+        private void btnInquiry_Click(object sender, EventArgs e)
+        {
+            // お問い合わせは製品ホームページのサポート窓口
             Process.Start("IExplore.exe", "http://product.example/");
         }
 
