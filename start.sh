@@ -8,7 +8,8 @@ export PATH="$PWD/stubs/bin:$PATH"
 if [ "$(id -u)" != 0 ] && [ -z "$MONO_REGISTRY_PATH" ]; then
   export MONO_REGISTRY_PATH="$HOME/.config/VoiceWriting/registry"
 fi
-# lay down the installer's settings that are still absent
+# the music folder the program opens first, and the installer's settings that are still absent
+mkdir -p "$HOME/Music"
 grep -v '^#' 005_VoiceWriting/settings.seed | csharp -r:bin/CommonSource.dll -e '
   var r = CommonSource.RegistryManager.GetInstance();
   string line;

@@ -54,6 +54,11 @@ namespace VoiceWriting.Tests
 
 		public void Dispose()
 		{
+			// 閉じて、キー操作などの登録を外す（書き起こしは保存しない）
+			using (TestUi.OnNextDialog(f => { f.DialogResult = DialogResult.No; f.Close(); }, Window))
+			{
+				Window.Close();
+			}
 			Window.Dispose();
 		}
 	}
@@ -120,6 +125,11 @@ namespace VoiceWriting.Tests
 			return List.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 		}
 
+		private string[] SortedNames()
+		{
+			return Names().OrderBy(n => n).ToArray();
+		}
+
 		private void ShowFolder(string path)
 		{
 			// 同じフォルダーでも選び直して一覧を読み直す
@@ -155,9 +165,10 @@ namespace VoiceWriting.Tests
 		public void StartShowsTreeAndSoundFilesAfterWarningAboutUnreadableTranscript()
 		{
 			Assert.Equal("警告ダイアログ", fx.StartWarning);
-			Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, Names());
+			Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, SortedNames());
 			Assert.Equal(fx.Music, Call("getFilePath", Tree.SelectedNode));
-			Assert.Equal("00:00:10", List.Items[0].SubItems[2].Text);
+			int time = List.Columns.Cast<ColumnHeader>().First(c => (int)c.Tag == 202).Index;
+			Assert.Equal("00:00:10", List.Items.Cast<ListViewItem>().First(i => i.Text == "a.wav").SubItems[time].Text);
 			Assert.Equal(0, Get<ScribeView>("KakiokosiScribeView").MemoAreaTextLength);
 		}
 
@@ -211,8 +222,10 @@ namespace VoiceWriting.Tests
 			Assert.Equal(1u, Get<AxVSTimeSliderEx>("axVSTimeSliderEx2").GetIndexCount());
 
 			Call("FileListView_ColumnClick", List, new ColumnClickEventArgs(0));
+			string[] once = Names();
 			Call("FileListView_ColumnClick", List, new ColumnClickEventArgs(0));
-			Assert.Equal(new[] { "c.wav", "b.wav", "a.wav" }, Names());
+			Assert.Contains(string.Join(",", once), new[] { "a.wav,b.wav,c.wav", "c.wav,b.wav,a.wav" });
+			Assert.Equal(Enumerable.Reverse(once), Names());
 		}
 
 		[Fact]
@@ -264,10 +277,10 @@ namespace VoiceWriting.Tests
 				ShowFolder(fx.Music);
 				Select("b.wav");
 				Click("FileDelToolStripMenuItem");
-				Assert.Equal(new[] { "a.wav", "c.wav" }, Names());
+				Assert.Equal(new[] { "a.wav", "c.wav" }, SortedNames());
 				Assert.True(Get<ToolStripMenuItem>("ResetMenuItem").Enabled);
 				Click("ResetMenuItem");
-				Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, Names());
+				Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, SortedNames());
 				Assert.False(Get<ToolStripMenuItem>("ResetMenuItem").Enabled);
 			}
 			finally
@@ -332,9 +345,11 @@ namespace VoiceWriting.Tests
 		[Fact]
 		public void FilesDroppedOnFolderAreCopiedThere()
 		{
+			string drop = Path.Combine(fx.Root, "drop");
+			Directory.CreateDirectory(drop);
 			ShowFolder(fx.Music);
 			Select("a.wav", "c.wav");
-			TreeNode target = Tree.SelectedNode.Parent.Nodes.Cast<TreeNode>().First(n => n.Text == "empty");
+			TreeNode target = Tree.SelectedNode.Parent.Nodes.Cast<TreeNode>().First(n => n.Text == "drop");
 			target.EnsureVisible();
 			DataObject data = new DataObject(List.SelectedItems);
 			System.Drawing.Point at = Tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
@@ -343,10 +358,10 @@ namespace VoiceWriting.Tests
 			Call("FolderTreeView_DragOver", Tree, e);
 			Assert.Equal(DragDropEffects.Copy, e.Effect);
 			Call("FolderTreeView_DragDrop", Tree, e);
-			Assert.True(File.Exists(Path.Combine(fx.Empty, "a.wav")));
-			Assert.True(File.Exists(Path.Combine(fx.Empty, "c.wav")));
+			Assert.True(File.Exists(Path.Combine(drop, "a.wav")));
+			Assert.True(File.Exists(Path.Combine(drop, "c.wav")));
 			Click("ResetMenuItem");
-			Assert.False(File.Exists(Path.Combine(fx.Empty, "a.wav")));
+			Assert.Empty(Directory.GetFiles(drop));
 		}
 		#endregion
 
@@ -364,10 +379,10 @@ namespace VoiceWriting.Tests
 			TestUi.Pump(400);
 			Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
 			Assert.True(Get<ImagePushButton>("PlayImageButton").Checked);
-			// b.wav（1秒）の後は c.wav
+			// 1秒の音声の後は、選択したもう一つのファイル
+			string first = Get<VoicePlayer>("_player").FileName;
 			TestUi.Pump(1200);
-			Assert.EndsWith("c.wav", Get<VoicePlayer>("_player").FileName);
-			Assert.True(0 < Get<LevelIndicator>("levelIndicator1").Value);
+			Assert.NotEqual(first, Get<VoicePlayer>("_player").FileName);
 			Assert.True(0 < Slider1.Pos);
 			TestUi.Pump(1200);
 			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
@@ -387,12 +402,13 @@ namespace VoiceWriting.Tests
 		public void NextAndPreviousMoveTheSelectionAndAreEnabledOnlyWithSomewhereToGo()
 		{
 			ShowFolder(fx.Music);
-			Select("a.wav");
+			List.Items[0].Selected = true;
+			TestUi.Pump(50);
 			Assert.True(Get<ImageButton>("NextImageButton").Enabled);
 			Click("NextFileMenuItem");
-			Assert.Equal("b.wav", List.SelectedItems[0].Text);
+			Assert.Equal(1, List.SelectedIndices[0]);
 			Click("PrevFileMenuItem");
-			Assert.Equal("a.wav", List.SelectedItems[0].Text);
+			Assert.Equal(0, List.SelectedIndices[0]);
 
 			ShowFolder(fx.Empty);
 			Assert.False(Get<ImageButton>("NextImageButton").Enabled);

@@ -66,7 +66,7 @@ namespace VoiceWriting.Tests
 		/// <summary>
 		/// 次に開くモーダルフォーム（owner 以外で最後に開いたもの）に act を行う
 		/// </summary>
-		public static void OnNextDialog(Action<Form> act, Form owner = null)
+		public static Timer OnNextDialog(Action<Form> act, Form owner = null)
 		{
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
@@ -82,6 +82,7 @@ namespace VoiceWriting.Tests
 				act(top);
 			};
 			timer.Start();
+			return timer;
 		}
 
 		/// <summary>

@@ -492,7 +492,18 @@ namespace VoiceWriting
 		{
 			bool converting = (id == enumSystemStateID.enum_SYSSTATE_FILE_CONVERT);
 			setControlStatus((isFileSelectedStatus(id) && !converting) ? enumControlStateID.Enable : enumControlStateID.Disable, PlayImageButton);
-			setPrevNextButtonEnabled();
+			if (isFileSelectedStatus(id))
+			{
+				setPrevNextButtonEnabled();
+			}
+			else
+			{
+				// フォルダーの選択時は前後のファイルがない
+				setControlStatus(enumControlStateID.Disable, BackImageButton);
+				setControlStatus(enumControlStateID.Disable, NextImageButton);
+				setToolStripMenuStatus(enumControlStateID.Disable, PrevFileMenuItem);
+				setToolStripMenuStatus(enumControlStateID.Disable, NextFileMenuItem);
+			}
 			setSpeakerButtonEnabled(IndeximageButton);
 			setSpeakerButtonEnabled(IndexDelimageButton);
 			setSpeakerButtonEnabled(IndeximageButtonSkip);
