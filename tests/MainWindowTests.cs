@@ -59,6 +59,9 @@ namespace VoiceWriting.Tests
 			{
 				Window.Close();
 			}
+			// 共有のプレイヤーとコントローラーに残る通知先を外す
+			VoicePlayer.GetInstance().OnChangePlayInfo -= (VoicePlayer.ChangePlayInfoDelegate)Delegate.CreateDelegate(typeof(VoicePlayer.ChangePlayInfoDelegate), Window, "onChangePlayInfo");
+			MainController.GetInstance().OnChangeStatus -= (MainController.ChangeStatusDelegate)Delegate.CreateDelegate(typeof(MainController.ChangeStatusDelegate), Window, "onChangeStatus");
 			Window.Dispose();
 		}
 	}
