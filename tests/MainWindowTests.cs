@@ -54,15 +54,18 @@ namespace VoiceWriting.Tests
 
 		public void Dispose()
 		{
-			// 閉じて、キー操作などの登録を外す（書き起こしは保存しない）
+			// 終了時の処理（キー操作の登録解除、再生停止）を行って隠す。Close や Dispose は共有の
+			// プレイヤーのポーリングまで止めるので、後のテストのために行わない（書き起こしは保存しない）
 			using (TestUi.OnNextDialog(f => { f.DialogResult = DialogResult.No; f.Close(); }, Window))
 			{
-				Window.Close();
+				typeof(MainWindow).GetMethod("MainWindow_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(Window, new object[] { Window, new FormClosingEventArgs(CloseReason.UserClosing, false) });
 			}
-			// 共有のプレイヤーとコントローラーに残る通知先を外す
 			VoicePlayer.GetInstance().OnChangePlayInfo -= (VoicePlayer.ChangePlayInfoDelegate)Delegate.CreateDelegate(typeof(VoicePlayer.ChangePlayInfoDelegate), Window, "onChangePlayInfo");
 			MainController.GetInstance().OnChangeStatus -= (MainController.ChangeStatusDelegate)Delegate.CreateDelegate(typeof(MainController.ChangeStatusDelegate), Window, "onChangeStatus");
-			Window.Dispose();
+			// 変換パネルも共有の変換コントローラーから外す
+			((Control)typeof(MainWindow).GetField("fileConvertPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window)).Dispose();
+			Window.Hide();
 		}
 	}
 

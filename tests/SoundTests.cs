@@ -31,7 +31,8 @@ namespace VoiceWriting.Tests
 
 		private static void onChangePlayInfo(PlayInfoEventArgs e)
 		{
-			last = e;
+			// 通知の引数はプレイヤーが使い回すので、見る値を写しておく
+			last = new PlayInfoEventArgs { CurrentTime = e.CurrentTime, IsFinishPlay = e.IsFinishPlay, ErrorMessage = e.ErrorMessage };
 			maxLevel = Math.Max(maxLevel, e.SoundLevel);
 		}
 
