@@ -17,7 +17,7 @@ namespace VoiceWriting.Tests
 		/// <summary>
 		/// Mono のファイルダイアログにパスと形式を入れて確定し、続くメッセージを閉じる
 		/// </summary>
-		static void AnswerFileDialog(string path, string caption)
+		internal static void AnswerFileDialog(string path, string caption)
 		{
 			TestUi.OnNextDialog(dlg =>
 			{

@@ -540,6 +540,48 @@ namespace VoiceWriting.Tests
 
 		#region 書き起こし
 		[Fact]
+		public void TranscriptIsSavedUnderTheSoundFileNameInTheRememberedFolderAndOpenedAgain()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			ScribeView view = Get<ScribeView>("KakiokosiScribeView");
+			view.PasteCounter("00:00:01");
+			string path = Path.Combine(fx.Root, "a_wav.vmt");
+			ScribeViewTests.AnswerFileDialog(path, "情報メッセージ");
+			Click("SaveIimageButton");
+			Assert.Equal("a_wav", view.SaveFileName);
+			Assert.True(File.Exists(path));
+			Assert.Equal(fx.Root, RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, "Scribe_SaveFolder"));
+
+			Click("NewCleateIimageButton");
+			Assert.Equal(0, view.MemoAreaTextLength);
+			ScribeViewTests.AnswerFileDialog(path, null);
+			Click("OpenIimageButton");
+			Assert.Equal(8, view.MemoAreaTextLength);
+		}
+
+		[Fact]
+		public void CutCopyPasteFollowTheSelectionAndAreDisabledWithoutOne()
+		{
+			ScribeView view = Get<ScribeView>("KakiokosiScribeView");
+			RichTextBox memo = (RichTextBox)view.Controls.Find("rtbMemoArea", true)[0];
+			memo.Text = "abcdef";
+			memo.Select(0, 0);
+			Call("setScribeViewContextMenuStatus");
+			Assert.False(Get<ToolStripMenuItem>("MemoCutToolStripMenuItem").Enabled);
+			Assert.False(Get<ImageButton>("CutImageButton").Enabled);
+
+			memo.Select(0, 3);
+			Call("setScribeViewContextMenuStatus");
+			Assert.True(Get<ImageButton>("CopyImageButton").Enabled);
+			Click("CutImageButton");
+			Assert.Equal("def", memo.Text);
+			memo.Select(3, 0);
+			Click("PasteImageButton");
+			Assert.Equal("defabc", memo.Text);
+		}
+
+		[Fact]
 		public void CounterIsPastedIntoTheMemoOnlyWithASoundFile()
 		{
 			ShowFolder(fx.Empty);
@@ -547,8 +589,9 @@ namespace VoiceWriting.Tests
 			ShowFolder(fx.Music);
 			Select("a.wav");
 			ScribeView view = Get<ScribeView>("KakiokosiScribeView");
+			int before = view.MemoAreaTextLength;
 			Click("MemoCounterPasteToolStripMenuItem");
-			Assert.Equal(8, view.MemoAreaTextLength);
+			Assert.Equal(before + 8, view.MemoAreaTextLength);
 		}
 		#endregion
 
@@ -558,6 +601,23 @@ namespace VoiceWriting.Tests
 		{
 			Assert.Equal("pdfファイルの閲覧", NextDialogCaption(() => Click("ManualMenuItem")));
 			Assert.NotNull(NextDialogCaption(() => Click("VersionInfoMenuItem")));
+
+			// ブラウザ（IExplore.exe の代わり）は URL を xdg-open に渡す
+			string bin = TestWave.NewFolder(), opened = Path.Combine(bin, "url");
+			File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", bin + ":" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "bin") + ":" + path);
+			try
+			{
+				Click("VoiceSpiritsHPMenuItem");
+				for (int i = 0; i < 50 && !File.Exists(opened); i++) TestUi.Pump(100);
+				Assert.StartsWith("http://", File.ReadAllText(opened));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
 		}
 		#endregion
 	}
