@@ -157,7 +157,7 @@ namespace VoiceWriting {
             arrayList.Clear();
             int num = strPath.LastIndexOf(Path.DirectorySeparatorChar);
             int length = strPath.Length;
-            // A trailing backslash is added when the path does not end in one, e.g. "C:\rec"
+            // A trailing separator is added when the path does not end in one, e.g. "C:\rec"
             // becomes "C:\rec\".
             if (num != length - 1) {
                 strPath += Path.DirectorySeparatorChar;
