@@ -15,16 +15,16 @@ namespace VoiceWriting.Tests
 	public class ScribeViewTests
 	{
 		/// <summary>
-		/// Mono のファイルダイアログにパスと形式を入れて確定し、続くメッセージを閉じる
+		/// Mono のファイルダイアログにパスと形式（拡張子 ext）を入れて確定し、続くメッセージを閉じる
 		/// </summary>
-		internal static void AnswerFileDialog(string path, string caption)
+		internal static void AnswerFileDialog(string path, string caption, string ext = "vmt")
 		{
 			TestUi.OnNextDialog(dlg =>
 			{
 				foreach (ComboBox cb in dlg.Controls.OfType<ComboBox>())
 				{
-					int vmt = cb.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("*.vmt"));
-					if (vmt >= 0) cb.SelectedIndex = vmt;
+					int type = cb.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("*." + ext));
+					if (type >= 0) cb.SelectedIndex = type;
 					else if (cb.DropDownStyle == ComboBoxStyle.DropDown) cb.Text = path;
 				}
 				((Button)dlg.AcceptButton).PerformClick();

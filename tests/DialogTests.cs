@@ -109,7 +109,10 @@ namespace VoiceWriting.Tests
 				TestUi.OnNextDialog(msg => { refused = msg.Text; msg.Close(); }, f);
 				Click(f, "btnOK");
 				openAfterRefusal = f.Visible;
+				// 参照で開いたフォルダー（入力欄のフォルダー）をそのまま選ぶ
 				path.Text = dir;
+				TestUi.OnNextDialog(browser => ((Button)browser.AcceptButton).PerformClick(), f);
+				Click(f, "btnBrowse");
 				Click(f, "btnOK");
 			});
 			dlg.ShowDialog();

@@ -45,13 +45,16 @@ namespace VoiceWriting.Tests
 		}
 
 		/// <summary>
-		/// キー入力欄でキーを押す（メッセージループが行う前処理と同じ経路）
+		/// キー入力欄でキーを押す（メッセージループと同じく前処理、済まなければ KeyDown）
 		/// </summary>
 		static void press(TextBox box, Keys key)
 		{
 			box.Focus();
 			Message m = Message.Create(box.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
-			box.PreProcessMessage(ref m);
+			if (!box.PreProcessMessage(ref m))
+			{
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(key) });
+			}
 		}
 
 		[Fact]
@@ -107,8 +110,8 @@ namespace VoiceWriting.Tests
 				TextBox box = find<TextBox>(f, "userTextBox1");
 				list.Items[1].Selected = true;
 
-				// F7 はカウンターコピーに割り当て済み
-				press(box, Keys.F7);
+				// Shift+PageUp は範囲拡大に割り当て済み（既定表の名前は PageUp、Mono の Keys 名は Prior）
+				press(box, Keys.Shift | Keys.PageUp);
 				TestUi.OnNextDialog(box2 => { refused = box2.Text; box2.Close(); }, f);
 				find<Button>(f, "btnKeySettingOK").PerformClick();
 				rowAfterRefusal = new[] { list.Items[1].SubItems[1].Text, list.Items[1].Tag.ToString() };

@@ -181,9 +181,20 @@ namespace VoiceWriting.Tests
 		[Fact]
 		public void LowerPanelSwitchesCollapsesAndKeepsStateAtExit()
 		{
-			Click("FileHenkanImageButton");
-			Assert.True(Get<Panel>("FileHenkanPanel").Visible);
+			// 変換枠は書き起こし枠と同じ場所と大きさで、取消ボタンまでウィンドウに収まる（サイズ変更の後も）
+			Panel conv = Get<Panel>("FileHenkanPanel");
+			Control cancel = Get<Control>("fileConvertPanel").Controls["btnCancel"];
+			for (int i = 0; i < 2; i++)
+			{
+				Click("FileHenkanImageButton");
+				Assert.True(conv.Visible);
+				Assert.Equal(Get<Control>("MainStatusStrip").Top, conv.Bottom);
+				Assert.InRange(w.RectangleToClient(cancel.RectangleToScreen(cancel.ClientRectangle)).Right, 1, w.ClientSize.Width);
+				w.Width += 60 - 120 * i;
+				TestUi.Pump(50);
+			}
 			Click("KakiokosiimageButton");
+			Assert.Equal(conv.Bounds, Get<Panel>("Kakiokosipanel").Bounds);
 			Assert.True(Get<Panel>("Kakiokosipanel").Visible);
 			Click("ClosePanelImageButton");
 			Call("saveCurrentSettings");
@@ -558,6 +569,18 @@ namespace VoiceWriting.Tests
 			ScribeViewTests.AnswerFileDialog(path, null);
 			Click("OpenIimageButton");
 			Assert.Equal(8, view.MemoAreaTextLength);
+
+			// テキスト形式でも日本語はそのまま保存され、開き直せる
+			RichTextBox text = (RichTextBox)view.Controls.Find("rtbTextArea", true)[0];
+			text.Text = "こんにちは、世界";
+			string txt = Path.Combine(fx.Root, "a_wav.txt");
+			ScribeViewTests.AnswerFileDialog(txt, "情報メッセージ", "txt");
+			Click("SaveIimageButton");
+			// メモは保存されていないので新規作成は保存を尋ねる
+			Assert.NotNull(NextDialogCaption(() => Click("NewCleateIimageButton"), DialogResult.No));
+			ScribeViewTests.AnswerFileDialog(txt, null, "txt");
+			Click("OpenIimageButton");
+			Assert.Equal("こんにちは、世界", text.Text);
 		}
 
 		[Fact]
@@ -576,8 +599,9 @@ namespace VoiceWriting.Tests
 			Assert.True(Get<ImageButton>("CopyImageButton").Enabled);
 			Click("CutImageButton");
 			Assert.Equal("def", memo.Text);
+			// Ctrl+V はメモのコンテキストメニューの貼り付けを行う
 			memo.Select(3, 0);
-			Click("PasteImageButton");
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(memo, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
 			Assert.Equal("defabc", memo.Text);
 		}
 

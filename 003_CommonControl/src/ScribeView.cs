@@ -800,9 +800,18 @@ namespace CommonControl
                         this.m_OpenFileType = FileType.TXT;
                     }
 
-                    this.rtbTextArea.SaveFile(
-                        savepath,
-                        type);
+                    if (type == RichTextBoxStreamType.PlainText)
+                    {
+                        // Written in the encoding that LoadFile reads plain text with, since
+                        // SaveFile writes plain text as ASCII.
+                        File.WriteAllText(savepath, this.rtbTextArea.Text, Encoding.Default);
+                    }
+                    else
+                    {
+                        this.rtbTextArea.SaveFile(
+                            savepath,
+                            type);
+                    }
 
                 }
                 catch (Exception e)
@@ -1342,8 +1351,9 @@ namespace CommonControl
         private void rtbArea_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+A, C, V, X and Z are marked handled so the RichTextBox does not run its
-            // built-in shortcuts. These actions are expected to go through CutText, CopyText,
-            // PasteText, UndoText and SelectAllText instead.
+            // built-in shortcuts. They run the area's context menu item of the same shortcut key
+            // instead (CutText, CopyText, PasteText, UndoText and SelectAllText), as a closed
+            // ContextMenuStrip does not run its shortcut keys itself.
             if (!e.Control)
             {
                 return;
@@ -1358,6 +1368,18 @@ namespace CommonControl
                 case Keys.Z:
                     {
                         e.Handled = true;
+                        ContextMenuStrip menu = ((Control)sender).ContextMenuStrip;
+                        if (menu != null)
+                        {
+                            foreach (ToolStripItem item in menu.Items)
+                            {
+                                ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+                                if (menuItem != null && menuItem.ShortcutKeys == e.KeyData && menuItem.Enabled)
+                                {
+                                    menuItem.PerformClick();
+                                }
+                            }
+                        }
                     }
                     break;
 

@@ -681,7 +681,7 @@ namespace VoiceWriting
             // FileConvertPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(219)))), ((int)(((byte)(219)))), ((int)(((byte)(216)))));
             this.Controls.Add(this.pnlWMA);
             this.Controls.Add(this.lblFileCount);

@@ -1699,7 +1699,11 @@ namespace VoiceWriting
             {
                 for (int i = 0; i < listView1.Items.Count; i++)
                 {
-                    if ((listView1.Items[i].Tag.ToString()).CompareTo(m_strKey) == 0)
+                    // Compared as Keys values, since names sharing a value ("PageUp"/"Prior")
+                    // may be stored either way.
+                    Keys stored, key;
+                    if (Enum.TryParse(listView1.Items[i].Tag.ToString().Replace('+', ','), out stored)
+                        && Enum.TryParse(m_strKey.Replace('+', ','), out key) && stored == key)
                     {
                         ShowMessage(true);
                         this.userTextBox1.Text = sBeckupTextbox;

@@ -110,11 +110,7 @@ namespace VoiceWriting
                     {
                         return true;
                     }
-                    // Assumes the path has a backslash after the drive; for "D:\work" the root is
-                    // "D:". A path with no backslash makes Substring throw, which the catch below
-                    // turns into false.
-                    int index = rootPath.IndexOf('\\');
-                    string str2 = rootPath.Substring(0, index);
+                    string str2 = Path.GetPathRoot(rootPath);
                     try
                     {
                         info = new DriveInfo(str2);
@@ -213,10 +209,7 @@ namespace VoiceWriting
             string text = "フォルダ（ドライブ）の選択確認";
             string text2 = "指定されたフォルダ（ドライブ）は、";
             string str3 = "ため設定できません。別のフォルダ（ドライブ）を設定してください。";
-            // The drive root is cut at the first backslash, so "E:\tmp" gives "E:". A path with no
-            // backslash throws here, before the try below, and is not reported as an error drive.
-            int index = dirPath.IndexOf('\\');
-            string rootPath = dirPath.Substring(0, index);
+            string rootPath = Path.GetPathRoot(dirPath);
             DriveInfo info = null;
             try
             {

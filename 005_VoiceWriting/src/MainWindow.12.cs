@@ -370,6 +370,13 @@ namespace VoiceWriting {
             }
         }
 
+        private void MainWindow_Resize(object sender, EventArgs e)
+        {
+            // 隠れている枠はウィンドウのサイズ変更に追従しないので、表示している枠の位置とサイズに揃える
+            Panel panel = WaveEditPanel.Visible ? WaveEditPanel : FileHenkanPanel.Visible ? FileHenkanPanel : Kakiokosipanel;
+            this.Kakiokosipanel.Bounds = this.WaveEditPanel.Bounds = this.FileHenkanPanel.Bounds = panel.Bounds;
+        }
+
         private void axVSTimeSliderEx1_DragStart(object sender, AxVSTimeSliderExLib._DVSTimeSliderExEvents_DragStartEvent e)
         {
             Debug.WriteLine("axVSTimeSliderEx1_DragStart");

@@ -433,6 +433,9 @@ namespace VoiceWriting
 			Point statusStripLoc = MainStatusStrip.Location;
 			Point scirbearealoc = Kakiokosipanel.Location;
 			Kakiokosipanel.Height = statusStripLoc.Y - scirbearealoc.Y;
+			// 波形編集枠・ファイル変換枠も同じ位置とサイズにする
+			WaveEditPanel.Bounds = Kakiokosipanel.Bounds;
+			FileHenkanPanel.Bounds = Kakiokosipanel.Bounds;
 			// FormのLocationを設定
 			CenterToScreen();
 

@@ -165,6 +165,7 @@ namespace VoiceWriting
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainWindow_MouseMove);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainWindow_KeyDown);
             this.Load += new System.EventHandler(this.MainWindow_Load);
+            this.Resize += new System.EventHandler(this.MainWindow_Resize);
             this.FileMenuStrip.ResumeLayout(false);
             this.FileMenuStrip.PerformLayout();
             this.FileSelectpanel.ResumeLayout(false);
