@@ -405,10 +405,25 @@ namespace VoiceWriting.Tests
 			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
 			Assert.False(Get<ImagePushButton>("PlayImageButton").Checked);
 
+			// 拡大した範囲（5～6秒）を最後まで再生すると、範囲の先頭の時間に戻る
 			Select("a.wav");
+			AxVSTimeSliderEx s = Slider1;
+			s.ZoomWindowSize = 360000;
+			s.ZoomWindowPos = s.Pos = 1800000;
+			Call("axVSTimeSliderEx1_ZoomWindowChanged", s, EventArgs.Empty);
+			Click("PlayMenuItem");
+			TestUi.Pump(1400);
+			Assert.Equal(1800000u, s.Pos);
+			Assert.StartsWith("00:00:05/", Counter);
+
+			// 一時停止操作時に自動実行なら、一時停止で巻き戻し時間（500ms）戻る
+			RegistryManager.GetInstance().RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, "SettingAutoExecute", "True");
+			Click("AllSelectimageButton");
 			Click("PlayMenuItem");
 			TestUi.Pump(300);
 			Click("PauseMenuItem");
+			RegistryManager.GetInstance().RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, "SettingAutoExecute", "False");
+			Assert.InRange(s.Pos, 1500000u, 1799999u);
 			string paused = Counter;
 			TestUi.Pump(300);
 			Assert.Equal(paused, Counter);
@@ -454,6 +469,9 @@ namespace VoiceWriting.Tests
 			uint left = s.ZoomWindowPos;
 			Call("TimeSlider_PlayRangeMoveRight", this, EventArgs.Empty);
 			Assert.Equal(left + 720000, s.ZoomWindowPos);
+			// 左へのシフトは 0 で止まる
+			for (int i = 0; i < 3; i++) Call("TimeSlider_PlayRangeMoveLeft", this, EventArgs.Empty);
+			Assert.Equal(0u, s.ZoomWindowPos);
 			Click("ExpansimageButton");
 			Assert.Equal(3600000u, s.ZoomWindowSize);
 			Assert.False(Get<ImageButton>("ExpansimageButton").Enabled);
@@ -513,17 +531,29 @@ namespace VoiceWriting.Tests
 			Assert.Equal(900000u, s.Pos);
 
 			Select("b.wav");
+			// cue チャンクにはサンプル位置（10秒・8000Hz の 2.5秒と 7.5秒）
+			byte[] bytes = File.ReadAllBytes(file);
+			int cue = Enumerable.Range(12, bytes.Length - 12).First(i => System.Text.Encoding.ASCII.GetString(bytes, i, 4) == "cue ");
+			Assert.Equal(new uint[] { 20000, 60000 }, Enumerable.Range(0, 2).Select(k => BitConverter.ToUInt32(bytes, cue + 32 + 24 * k)).OrderBy(x => x));
 			WaveFileInfoMan saved = new WaveFileInfoMan();
 			saved.SetWaveFile(file, false);
 			Assert.Equal(new long[] { 900000, 2700000 }, saved.IndexList.OrderBy(x => x));
 
+			// 範囲を半分にして右へ 2 回シフトすると、編集部には範囲内の 7.5秒のマークだけがあり、それが消える
 			Select("a.wav");
-			Get<AxVSTimeSliderEx>("axVSTimeSliderEx2").SelectedIndex = 0;
+			AxVSTimeSliderEx edit = Get<AxVSTimeSliderEx>("axVSTimeSliderEx2");
+			s.ZoomWindowSize = 1800000;
+			s.ZoomWindowPos = 0;
+			Call("TimeSlider_PlayRangeMoveRight", this, EventArgs.Empty);
+			Call("TimeSlider_PlayRangeMoveRight", this, EventArgs.Empty);
+			Assert.Equal(1u, edit.GetIndexCount());
+			edit.SelectedIndex = 0;
 			Click("IndexDelimageButton");
+			Click("AllSelectimageButton");
 			Select("b.wav");
 			saved = new WaveFileInfoMan();
 			saved.SetWaveFile(file, false);
-			Assert.Single(saved.IndexList);
+			Assert.Equal(new long[] { 900000 }, saved.IndexList);
 		}
 
 		[Fact]
@@ -532,15 +562,20 @@ namespace VoiceWriting.Tests
 			ShowFolder(fx.Music);
 			Select("a.wav");
 			Click("PlayMenuItem");
+			TestUi.Pump(200);
+			Click("PauseMenuItem");
 			DialogResult result = DialogResult.None;
 			TestUi.OnNextDialog(f =>
 			{
+				// 開いた時から選択ファイルの名前とカウンター
+				Assert.Equal("a.wav", f.Controls.Find("lblFileName", true)[0].Text);
+				Assert.Equal(Counter, f.Controls.Find("lblTime", true)[0].Text);
 				ImagePushButton play = (ImagePushButton)f.Controls.Find("btnPlay", true)[0];
-				Press(play);
-				Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
 				Press(play);
 				TestUi.Pump(300);
 				Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+				Press(play);
+				Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
 				Press(f.Controls.Find("btnMaximize", true)[0]);
 				result = f.DialogResult;
 			}, w);

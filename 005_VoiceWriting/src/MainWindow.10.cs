@@ -551,6 +551,7 @@ namespace VoiceWriting
 		    dlg.ZoomWindowMinSize = 36000;
 		    dlg.axTimeSlider.SetRange(0, 3600000);
 		    setSliderInfo();
+		    setSelectedFileInfo();
 		    dlg.ShowDialog();
 		}
 		#endregion

@@ -204,6 +204,7 @@ namespace VoiceWriting
 				int nPos = (int)VoiceSoundUtil.ConvSecondToZoomRange((nF / (double) 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
 				this.axVSTimeSliderEx1.ZoomWindowPos = this.axVSTimeSliderEx1.ZoomWindowPos + (uint)nPos;
 				this.axVSTimeSliderEx1_PosChanged(this,null);
+				this.axVSTimeSliderEx1_ZoomWindowChanged(this,null);
 				this.setSliderInfo();
 			}
 		}
@@ -235,10 +236,10 @@ namespace VoiceWriting
 					return;
 				}
 				int nPos = (int)VoiceSoundUtil.ConvSecondToZoomRange((nF / (double) 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
-				// Unsigned subtraction: if the shift is larger than ZoomWindowPos the result wraps
-				// around rather than going below zero.
-				this.axVSTimeSliderEx1.ZoomWindowPos = this.axVSTimeSliderEx1.ZoomWindowPos - (uint)nPos;
+				// A shift larger than ZoomWindowPos stops at 0.
+				this.axVSTimeSliderEx1.ZoomWindowPos = this.axVSTimeSliderEx1.ZoomWindowPos - Math.Min(this.axVSTimeSliderEx1.ZoomWindowPos, (uint)nPos);
 				this.axVSTimeSliderEx1_PosChanged(this,null);
+				this.axVSTimeSliderEx1_ZoomWindowChanged(this,null);
 				this.setSliderInfo();
 			}
 		}

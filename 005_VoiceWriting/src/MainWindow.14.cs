@@ -41,6 +41,12 @@ namespace VoiceWriting
 				// 一時停止
 				m_bPlay = false;
 				_player.Pause();
+				// 一時停止操作時に自動実行（巻き戻し）
+				object autoExecute = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGAUTOEXECUTE);
+				if ((autoExecute == null) ? RegistryManager.DEFAULT_KEYSETTING_AUTOEXECUTE : bool.Parse(autoExecute.ToString()))
+				{
+					TimeSlider_Rewind(this, e);
+				}
 				SetPlayFileStatus(m_strPlayFilePath, StatusType.Play);
 				setPrevNextButtonEnabled();
 				return;
@@ -149,9 +155,11 @@ namespace VoiceWriting
 				PlayImageButton.Checked = false;
 				axVSTimeSliderEx1.Pos = axVSTimeSliderEx1.ZoomWindowPos;
 				axVSTimeSliderEx2.Pos = 0;
-				setCounterInfo(null, VoiceSoundUtil.GetPlayCounterText(e.SamplesPerSec, 0), VoiceSoundUtil.GetPlayCounterText(e.SamplesPerSec, e.TotalTime), 0);
+				setCounterInfo(null, VoiceSoundUtil.ConvZoomPosToCurrentTime(axVSTimeSliderEx1.ZoomWindowPos, 3600000, e.SamplesPerSec, e.TotalTime), VoiceSoundUtil.GetPlayCounterText(e.SamplesPerSec, e.TotalTime), 0);
 				SetPlayFileStatus(e.FileName, StatusType.EndStatus);
 				setPrevNextButtonEnabled();
+				// 再生・一時停止メニューを停止した状態にする
+				setStatusToUpperPanel();
 				if (!string.IsNullOrEmpty(e.ErrorMessage))
 				{
 					showErrorMessage(e.ErrorMessage);
@@ -508,7 +516,14 @@ namespace VoiceWriting
 			setSpeakerButtonEnabled(IndexDelimageButton);
 			setSpeakerButtonEnabled(IndeximageButtonSkip);
 
-			// ミニプレーヤーに選択ファイルの情報を渡す
+			setSelectedFileInfo();
+		}
+
+		/// <summary>
+		/// ミニプレーヤーに選択ファイルの情報を渡す
+		/// </summary>
+		private void setSelectedFileInfo()
+		{
 			SelectedFileInfo info = new SelectedFileInfo();
 			info.FileName = FileNameLabel.Text;
 			info.TimeCounterText = TimeLabel.Text;

@@ -4,9 +4,10 @@ namespace VoiceWriting {
     using System.Diagnostics;
     using System.IO;
     using System.Text;
+    using CommonSource;
 
     /// <summary>
-    /// インデックスは WaveFile の RIFF cue チャンクにサンプル位置で保存します。
+    /// インデックス（スライダーの 0～3,600,000 の位置）は WaveFile の RIFF cue チャンクにサンプル位置で保存します。
     /// </summary>
     public partial class WaveFileInfoMan {
         /// <summary>
@@ -38,10 +39,11 @@ namespace VoiceWriting {
                     BinaryReader reader = new BinaryReader(stream);
                     uint size;
                     if (0 <= findCueChunk(stream, reader, out size)) {
+                        long total = new PlayVoiceSound(IntPtr.Zero, m_filePath).TotalTime;
                         uint count = reader.ReadUInt32();
                         for (uint i = 0; i < count; i++) {
                             reader.ReadBytes(20);                   // dwName, dwPosition, fccChunk, dwChunkStart, dwBlockStart
-                            m_indexList.Add(reader.ReadUInt32());   // dwSampleOffset
+                            m_indexList.Add((long)Math.Round(reader.ReadUInt32() * (double)VoiceSoundUtil.MS_PER_HOUR / total));   // dwSampleOffset
                         }
                     }
                 }
@@ -79,15 +81,17 @@ namespace VoiceWriting {
                     stream.Position = stream.Length;
                     if (0 != (stream.Length & 1)) writer.Write((byte)0);
                     if (0 < m_indexList.Count) {
+                        long total = new PlayVoiceSound(IntPtr.Zero, m_filePath).TotalTime;
                         writer.Write(Encoding.ASCII.GetBytes("cue "));
                         writer.Write(4 + 24 * m_indexList.Count);
                         writer.Write(m_indexList.Count);
                         for (int i = 0; i < m_indexList.Count; i++) {
+                            uint sample = (uint)Math.Round(m_indexList[i] * (double)total / VoiceSoundUtil.MS_PER_HOUR);
                             writer.Write(i + 1);                            // dwName
-                            writer.Write((uint)m_indexList[i]);             // dwPosition
+                            writer.Write(sample);                           // dwPosition
                             writer.Write(Encoding.ASCII.GetBytes("data"));  // fccChunk
                             writer.Write(0L);                               // dwChunkStart, dwBlockStart
-                            writer.Write((uint)m_indexList[i]);             // dwSampleOffset
+                            writer.Write(sample);                           // dwSampleOffset
                         }
                     }
                     stream.Position = 4;
