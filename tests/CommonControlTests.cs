@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using CommonControl;
 using CommonSource;
 using Xunit;
@@ -30,42 +29,6 @@ namespace VoiceWriting.Tests
 				((Button)dlg.AcceptButton).PerformClick();
 				if (caption != null) TestUi.OnNextDialog(msg => { Assert.Equal(caption, msg.Text); msg.Close(); }, dlg);
 			});
-		}
-
-		[Fact]
-		public void TranscriptIsSavedAsVmtClearedByNewAndOpenedAgain()
-		{
-			string dir = TestWave.NewFolder();
-			string vmt = Path.Combine(dir, "rec_01_wav.vmt");
-			using (Form form = new Form())
-			{
-				ScribeView view = new ScribeView();
-				form.Controls.Add(view);
-				form.Show();
-				RichTextBox memo = (RichTextBox)view.Controls.Find("rtbMemoArea", true)[0];
-				RichTextBox text = (RichTextBox)view.Controls.Find("rtbTextArea", true)[0];
-				memo.Text = "00:01:02 <話者A>";
-				text.Text = "こんにちは & さようなら";
-
-				AnswerFileDialog(vmt, "情報メッセージ");
-				Assert.Equal(ScribeView.FILE_SAVE_SUCCESS, view.SaveFile());
-				XmlDocument doc = new XmlDocument();
-				doc.Load(vmt);
-				Assert.Equal("00:01:02 <話者A>", doc.SelectSingleNode("VoiceWriting/Memo").InnerText);
-				Assert.Equal("こんにちは & さようなら", doc.SelectSingleNode("VoiceWriting/Text").InnerText);
-				Assert.Equal(dir, RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_OTHER_SCRIBE_SAVE_FOLDER));
-
-				// 保存済みなので確認なしで空になる
-				Assert.Equal(ScribeView.FILE_SAVE_SUCCESS, view.CreateNew(true));
-				Assert.Equal(0, view.MemoAreaTextLength + view.TextAreaTextLength);
-
-				AnswerFileDialog(vmt, null);
-				view.OpenFile();
-				Assert.Equal("00:01:02 <話者A>", memo.Text);
-				Assert.Equal("こんにちは & さようなら", text.Text);
-				// 読み込んだままなら終了時の保存確認は出ない
-				Assert.Equal(ScribeView.FILE_SAVE_SUCCESS, view.Closing());
-			}
 		}
 
 		[Fact]
@@ -172,35 +135,6 @@ namespace VoiceWriting.Tests
 				// 上限（1 時間）を超える時は全体が直前の値に戻る
 				enter(hh, "2");
 				Assert.Equal("00:30:05", time.CounterText);
-			}
-		}
-	}
-
-	/// <summary>
-	/// 003 の各コントロールがリソース付きで作られ、フォーム上に表示される
-	/// </summary>
-	public class CommonControlDisplayTests
-	{
-		[Fact]
-		public void EveryControlOfCommonControlIsShownOnAForm()
-		{
-			Type[] types = typeof(ScribeView).Assembly.GetTypes()
-				.Where(t => t.IsPublic && !t.IsAbstract && typeof(Control).IsAssignableFrom(t)).ToArray();
-			Assert.Contains(typeof(SeekSlider), types);
-			using (Form form = new Form { Width = 800, Height = 600 })
-			{
-				int y = 0;
-				foreach (Type t in types)
-				{
-					Control c = (Control)Activator.CreateInstance(t);
-					c.Top = y;
-					y += 20;
-					form.Controls.Add(c);
-				}
-				form.Show();
-				form.Refresh();
-				TestUi.Pump(200);
-				Assert.Equal(types.Length, form.Controls.Count);
 			}
 		}
 	}

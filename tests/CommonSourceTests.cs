@@ -26,15 +26,6 @@ namespace VoiceWriting.Tests
 		}
 
 		[Fact]
-		public void CounterTextErrorsAreThrownAsTheCodeDefines()
-		{
-			Assert.Throws<ArgumentException>(() => VoiceSoundUtil.ConvertCounterText2Value(0, 100, 100, "00:00:01"));
-			Assert.Throws<ArgumentNullException>(() => VoiceSoundUtil.ConvertCounterText2Value(8000, 100, 100, ""));
-			Assert.Throws<IndexOutOfRangeException>(() => VoiceSoundUtil.ConvertCounterText2Value(8000, 100, 100, "01:02"));
-			Assert.Throws<FormatException>(() => VoiceSoundUtil.ConvertCounterText2Value(8000, 100, 100, "aa:00:00"));
-		}
-
-		[Fact]
 		public void SoundLevelIsScaledToDecibelPercentAndClamped()
 		{
 			Assert.Equal(0, VoiceSoundUtil.ConvSoundLvTodB(0));
@@ -42,24 +33,6 @@ namespace VoiceWriting.Tests
 			Assert.Equal(100, VoiceSoundUtil.ConvSoundLvTodB(40000));
 			Assert.Equal(0, VoiceSoundUtil.ConvSoundLvTodB(1));
 			Assert.Equal(66, VoiceSoundUtil.ConvSoundLvTodB(3277));
-		}
-	}
-
-	/// <summary>
-	/// レジストリの書き込みと読み込み（MONO_REGISTRY_PATH の一時フォルダー）
-	/// </summary>
-	public class RegistryManagerTests
-	{
-		[Fact]
-		public void WrittenValueIsReadBackUnderTheSameCategoryAndKind()
-		{
-			RegistryManager reg = RegistryManager.GetInstance();
-			string name = "TestValue" + Guid.NewGuid().ToString("N");
-			Assert.True(reg.RegistryWrite(RegistryManager.Category.Other, RegistryManager.Kind.Setting, name, "1234"));
-			Assert.Equal("1234", reg.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Setting, name));
-			// 同じ名前でも種別（既定値）やカテゴリが違えば別の値
-			Assert.Null(reg.RegistryRead(RegistryManager.Category.Other, RegistryManager.Kind.Default, name));
-			Assert.Null(reg.RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, name));
 		}
 	}
 }

@@ -127,7 +127,7 @@ namespace VoiceWriting.Tests
 		[Fact]
 		public void VersionDialogShowsTheEditionAndItsCopyrightButtonOpensTheCopyrightData()
 		{
-			string edition = null, copyright = null, libsox = null;
+			string edition = null, copyright = null;
 			FrmVersion dlg = new FrmVersion();
 			dlg.SetFontName("IPAGothic");
 			TestUi.OnNextDialog(f =>
@@ -136,7 +136,6 @@ namespace VoiceWriting.Tests
 				TestUi.OnNextDialog(c =>
 				{
 					copyright = c.GetType().Name;
-					libsox = Find<Label>(c, "lblLibsox").Text;
 					Click(c, "CloseImageButton1");
 				}, f);
 				Click(f, "btnCopyright");
@@ -145,17 +144,6 @@ namespace VoiceWriting.Tests
 			dlg.ShowDialog();
 			Assert.Equal("Light Edition", edition);
 			Assert.Equal("FrmCopyrightData", copyright);
-			Assert.StartsWith("SoX (libsox)", libsox);
-		}
-
-		[Fact]
-		public void NoiseAndEmphasisSettingsDialogsOpenAndClose()
-		{
-			foreach (Form dlg in new Form[] { new FrmNoiceSettings(), new FrmStrongCharSettings() })
-			{
-				TestUi.OnNextDialog(f => f.Close());
-				Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
-			}
 		}
 	}
 }

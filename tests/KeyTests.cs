@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using KeyHook;
 using Microsoft.Win32;
 using Xunit;
 
@@ -55,46 +54,6 @@ namespace VoiceWriting.Tests
 			{
 				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(key) });
 			}
-		}
-
-		[Fact]
-		public void HookTurnsControlSpaceKeyUpIntoPlayWithTheDefaultKeyTable()
-		{
-			IMessageFilter hook = new KeyboardHooker();
-			// MainWindow.KeyboardHooked と同じ組み立て（離した時だけ、修飾キーは一つ）
-			((KeyboardHooker)hook).KeyboardHooked += (s, e) =>
-			{
-				if (e.UpDown != KeyboardUpDown.Up) return;
-				Keys mod = e.ControlDown ? Keys.Control : e.ShiftDown ? Keys.Shift : e.AltDown ? Keys.Alt : Keys.None;
-				keyMan.KeyActionManager_KeyUp(new KeyEventArgs(e.KeyCode | mod));
-			};
-			Action<int, Keys> send = (msg, key) =>
-			{
-				Message m = Message.Create(IntPtr.Zero, msg, (IntPtr)(int)key, IntPtr.Zero);
-				Assert.False(hook.PreFilterMessage(ref m));
-			};
-
-			// Ctrl を先に離しても、押した時の組み合わせ Ctrl+Space で再生
-			send(0x100, Keys.ControlKey);
-			send(0x100, Keys.Space);
-			send(0x101, Keys.ControlKey);
-			Assert.Equal(0, played);
-			send(0x101, Keys.Space);
-			Assert.Equal(1, played);
-
-			// Ctrl を離した後の Space だけでは何もしない
-			send(0x100, Keys.Space);
-			send(0x101, Keys.Space);
-			Assert.Equal(1, played);
-
-			// 既定表の "Shift+PageUp"（Mono の名前は Prior）で選択範囲拡大
-			int expanded = 0;
-			keyMan.AddOnKeyActionExpansion((s, e) => expanded++);
-			send(0x100, Keys.ShiftKey);
-			send(0x100, Keys.PageUp);
-			send(0x101, Keys.PageUp);
-			send(0x101, Keys.ShiftKey);
-			Assert.Equal(1, expanded);
 		}
 
 		[Fact]

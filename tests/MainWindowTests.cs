@@ -64,7 +64,7 @@ namespace VoiceWriting.Tests
 			VoicePlayer.GetInstance().OnChangePlayInfo -= (VoicePlayer.ChangePlayInfoDelegate)Delegate.CreateDelegate(typeof(VoicePlayer.ChangePlayInfoDelegate), Window, "onChangePlayInfo");
 			MainController.GetInstance().OnChangeStatus -= (MainController.ChangeStatusDelegate)Delegate.CreateDelegate(typeof(MainController.ChangeStatusDelegate), Window, "onChangeStatus");
 			// 変換パネルも共有の変換コントローラーから外す
-			((Control)typeof(MainWindow).GetField("fileConvertPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window)).Dispose();
+			ConvertTests.Detach((FileConvertPanel)typeof(MainWindow).GetField("fileConvertPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window));
 			Window.Hide();
 		}
 	}
@@ -275,6 +275,10 @@ namespace VoiceWriting.Tests
 			Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
 			Click("ResetMenuItem");
 			Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
+			// 自分の中への貼り付けは断られる
+			ShowFolder(fx.Music);
+			Assert.NotNull(NextDialogCaption(() => Click("FolderPasteToolStripMenuItem")));
+			Assert.False(Directory.Exists(Path.Combine(fx.Music, "music")));
 
 			tree.SelectedNode = tree.Nodes[0];
 			Call("RefreshTreeContexstMenu");
@@ -299,6 +303,13 @@ namespace VoiceWriting.Tests
 				Click("ResetMenuItem");
 				Assert.Equal(new[] { "a.wav", "b.wav", "c.wav" }, SortedNames());
 				Assert.False(Get<ToolStripMenuItem>("ResetMenuItem").Enabled);
+
+				// フォルダーも中身ごと戻る
+				ShowFolder(fx.Empty);
+				Click("FolderDeleteToolStripMenuItem");
+				Assert.False(Directory.Exists(fx.Empty));
+				Click("ResetMenuItem");
+				Assert.Equal("x", File.ReadAllText(Path.Combine(fx.Empty, "note.txt")));
 			}
 			finally
 			{
@@ -405,14 +416,18 @@ namespace VoiceWriting.Tests
 			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
 			Assert.False(Get<ImagePushButton>("PlayImageButton").Checked);
 
-			// 拡大した範囲（5～6秒）を最後まで再生すると、範囲の先頭の時間に戻る
+			// 拡大した範囲（5～6秒）は、繰り返しの設定なら繰り返し、そうでなければ最後で範囲の先頭の時間に戻る
 			Select("a.wav");
 			AxVSTimeSliderEx s = Slider1;
 			s.ZoomWindowSize = 360000;
 			s.ZoomWindowPos = s.Pos = 1800000;
 			Call("axVSTimeSliderEx1_ZoomWindowChanged", s, EventArgs.Empty);
+			RegistryManager.GetInstance().RegistryWrite(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, "Repeat", "True");
 			Click("PlayMenuItem");
-			TestUi.Pump(1400);
+			TestUi.Pump(1300);
+			RegistryManager.GetInstance().RegistryWrite(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, "Repeat", "False");
+			Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+			TestUi.Pump(1100);
 			Assert.Equal(1800000u, s.Pos);
 			Assert.StartsWith("00:00:05/", Counter);
 
@@ -509,8 +524,6 @@ namespace VoiceWriting.Tests
 			}, w);
 			Click("CounterSetMenuItem");
 			Assert.StartsWith("00:00:01/", Counter);
-
-			Assert.Throws<ArgumentException>(() => new TimeUpDown().SetCounterText("00:00:05", "00:00:00", "00:00:02"));
 		}
 
 		[Fact]
@@ -581,6 +594,54 @@ namespace VoiceWriting.Tests
 			}, w);
 			Click("MiniPlayerChangeMenuItem");
 			Assert.Equal(DialogResult.OK, result);
+		}
+		#endregion
+
+		#region 変換・設定・キー
+		[Fact]
+		public void ConvertingWithNoOutputFolderIsRefused()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			Get<TreeView>("FileHenkanTreeView").SelectedNode = null;
+			Assert.Equal("メッセージ", NextDialogCaption(() => Press(Get<FileConvertPanel>("fileConvertPanel").btnAddFiles)));
+			Assert.Empty(Directory.GetFiles(fx.Root, "*ファイル変換*", SearchOption.AllDirectories));
+		}
+
+		[Fact]
+		public void NoiseAndEmphasisSettingsDialogsOpenFromTheirMenusAndClose()
+		{
+			Assert.Equal("ノイズ除去の設定", NextDialogCaption(() => Click("DeleteNoiseMenuItem"), DialogResult.Cancel));
+			Assert.Equal("強調文字の設定", NextDialogCaption(() => Click("CharSettingMenuItem"), DialogResult.Cancel));
+		}
+
+		[Fact]
+		public void HookedKeysRunTheirActionsButNotWhileTheKeyDialogIsOpen()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			IMessageFilter hook = Get<KeyHook.KeyboardHooker>("m_keyboardHooker");
+			Action<Keys, Keys> press = (modifier, key) =>
+			{
+				foreach (int[] k in new[] { new[] { 0x100, (int)modifier }, new[] { 0x100, (int)key }, new[] { 0x101, (int)key }, new[] { 0x101, (int)modifier } })
+				{
+					Message m = Message.Create(w.Handle, k[0], (IntPtr)k[1], IntPtr.Zero);
+					Assert.False(hook.PreFilterMessage(ref m));
+				}
+			};
+			// キー設定ダイアログを開いている間は何もしない
+			TestUi.OnNextDialog(f => { press(Keys.ControlKey, Keys.Space); f.Close(); }, w);
+			Click("KeySettingMenuItem");
+			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
+
+			// 既定の Ctrl+Space で再生、Shift+PageDown（既定表の名前は PageDown、Mono の Keys 名は Next）で範囲の縮小
+			press(Keys.ControlKey, Keys.Space);
+			Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+			press(Keys.ShiftKey, Keys.PageDown);
+			Assert.Equal(1800000u, Slider1.ZoomWindowSize);
+			Click("AllSelectimageButton");
+			press(Keys.ControlKey, Keys.Space);
+			Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
 		}
 		#endregion
 

@@ -14,11 +14,6 @@ namespace CommonSource{
 		/// サンプル位置を時:分:秒形式の文字列に変換する
 		/// </summary>
 		public static string GetPlayCounterText(int samplesPerSec, long samples){
-			//サンプリングレートが不明の場合は0秒とする
-			if(samplesPerSec <= 0){
-				samples = 0;
-				samplesPerSec = 1;
-			}
 			long totalSec = samples / samplesPerSec;
 			return String.Format("{0:00}:{1:00}:{2:00}", totalSec / 3600, (totalSec / 60) % 60, totalSec % 60);
 		}

@@ -53,7 +53,32 @@ public class CKeyActionManager : IDisposable
         /// <summary>INDEX削除</summary> 
         IndexRemove,
         /// <summary>INDEX移動</summary> 
-        IndexMoveNext
+        IndexMoveNext,
+        // 以下は他のツールのキー設定のインポートだけが使う（20 のキー設定の行にはない）
+        /// <summary>録音開始</summary>
+        START_RECORD,
+        /// <summary>録音終了</summary>
+        END_RECORD,
+        /// <summary>録音一時停止</summary>
+        PAUSE_RECORD,
+        /// <summary>録音再開</summary>
+        RESTART_RECORD,
+        /// <summary>録音停止</summary>
+        STOP_RECORD,
+        /// <summary>録音継続</summary>
+        CONT_RECORD,
+        /// <summary>30秒巻き戻し</summary>
+        REWIND_30,
+        /// <summary>早送り</summary>
+        FORWARD,
+        /// <summary>30秒早送り</summary>
+        FORWARD_30,
+        /// <summary>再生開始</summary>
+        START_PLAY,
+        /// <summary>再生一時停止</summary>
+        PAUSE_PLAY,
+        /// <summary>再生停止</summary>
+        STOP_PLAY
     }
 
     /// <summary>レジストリ登録名 - キー設定</summary>

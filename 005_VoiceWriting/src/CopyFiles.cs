@@ -47,8 +47,6 @@ namespace VoiceWriting
         }
         /// <summary>
         /// Sources[i] を Destinations[i] へコピー（移動）する。既存の名前には上書きしない。
-        /// コピーは使われている名前を「名前 (2)」のような空き名に替えて Destinations[i] に書き戻す
-        /// （Undo はその名前を削除する）
         /// </summary>
         public virtual bool Do()
         {
@@ -57,8 +55,6 @@ namespace VoiceWriting
             {
                 try
                 {
-                    if(m_mode == CopyMode.COPY)
-                        m_dstPathList[nCnt] = GetFreePath(m_dstPathList[nCnt]);
                     Transfer(m_srcPathList[nCnt], m_dstPathList[nCnt]);
                 }
                 catch(Exception e)
@@ -80,17 +76,6 @@ namespace VoiceWriting
                 File.Copy(srcPath, dstPath, false);
             else
                 File.Move(srcPath, dstPath);
-        }
-
-        /// <summary>
-        /// path が使われていなければそのまま、使われていれば「名前 (2).拡張子」のように番号を付けた空き名を返す
-        /// </summary>
-        protected static string GetFreePath(string path)
-        {
-            string freePath = path;
-            for(int nNo = 2; File.Exists(freePath) || Directory.Exists(freePath); nNo++)
-                freePath = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + " (" + nNo + ")" + Path.GetExtension(path));
-            return freePath;
         }
 
 	    public virtual bool Undo()

@@ -379,9 +379,6 @@ namespace VoiceWriting
 			{
 				components.Dispose();
 			}
-			// シングルトンのコントローラーから破棄されたパネルを外す
-			m_FileConvertController.OnChangeConvertInfo -= changeConvertInfo;
-			m_FileConvertController.OnNotifyFinished -= notifyFinished;
 		}
 
         protected override void Dispose(bool disposing)

@@ -432,7 +432,7 @@ namespace VoiceWriting
                 // Subscribers receive this window ID on every successful OK, even if the path did
                 // not change.
                 ChangeSettingEventArgs e2 = new ChangeSettingEventArgs {
-                    SettingWindow = ChangeSettingEventArgs.SettingWindowID.TemporarySetting
+                    SettingWindow = ChangeSettingEventArgs.SettingWindowID.PlayRangeSetting
                 };
                 // Copying the delegate first keeps a handler removed on another thread from
                 // leaving a null between the check and the call.

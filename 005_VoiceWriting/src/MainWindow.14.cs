@@ -167,6 +167,12 @@ namespace VoiceWriting
 				return;
 			}
 
+			// 一時停止の前に取った再生位置が後から届いても使わない
+			if (_player.Status == VoicePlayer.PlayStatus.Pause)
+			{
+				return;
+			}
+
 			// ドラッグ中はスライダーを動かさない
 			if (!m_IsSliderDragging && 0 < e.TotalTime)
 			{

@@ -153,8 +153,35 @@ namespace VoiceWriting
 
             switch (action)
             {
+                case CKeyActionManager.KeyAction.START_RECORD:
+                    ret = 1;
+                    break;
+
+                case CKeyActionManager.KeyAction.END_RECORD:
+                    break;
+
+                // Pause has no map number in this version, so it keeps -1.
+                case CKeyActionManager.KeyAction.PAUSE_RECORD:
+                    break;
+
+                case CKeyActionManager.KeyAction.RESTART_RECORD:
+                    ret = 3;
+                    break;
+
+                case CKeyActionManager.KeyAction.STOP_RECORD:
+                    ret = 7;
+                    break;
+
+                case CKeyActionManager.KeyAction.CONT_RECORD:
+                    ret = 8;
+                    break;
+
                 case CKeyActionManager.KeyAction.Rewind:
                     ret = 4;
+                    break;
+
+                case CKeyActionManager.KeyAction.REWIND_30:
+                    ret = 10;
                     break;
 
                 case CKeyActionManager.KeyAction.FastRewind:

@@ -136,12 +136,53 @@ namespace VoiceWriting
 
             switch (action)
             {
+                case CKeyActionManager.KeyAction.START_RECORD:
+                    ret = 1;
+                    break;
+
+                case CKeyActionManager.KeyAction.END_RECORD:
+                    break;
+
+                case CKeyActionManager.KeyAction.PAUSE_RECORD:
+                    break;
+
+                case CKeyActionManager.KeyAction.RESTART_RECORD:
+                    ret = 2;
+                    break;
+
+                case CKeyActionManager.KeyAction.STOP_RECORD:
+                    break;
+
+                case CKeyActionManager.KeyAction.CONT_RECORD:
+                    break;
+
                 case CKeyActionManager.KeyAction.Rewind:
                     ret = 3;
                     break;
 
+                case CKeyActionManager.KeyAction.REWIND_30:
+                    ret = 5;
+                    break;
+
                 case CKeyActionManager.KeyAction.FastRewind:
                     ret = 6;
+                    break;
+
+                // Forward and the other play actions without a number keep -1, so GetKeyString
+                // returns null for them.
+                case CKeyActionManager.KeyAction.FORWARD:
+                    break;
+
+                case CKeyActionManager.KeyAction.FORWARD_30:
+                    break;
+
+                case CKeyActionManager.KeyAction.START_PLAY:
+                    break;
+
+                case CKeyActionManager.KeyAction.PAUSE_PLAY:
+                    break;
+
+                case CKeyActionManager.KeyAction.STOP_PLAY:
                     break;
 
                 // Only this version maps a play action.

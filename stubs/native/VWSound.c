@@ -112,20 +112,21 @@ static int open_wav(snd *s, const char *fn) {
 }
 
 static int open_ff(snd *s, const char *fn) {
-	FILE *f = run("ffprobe -v error -select_streams a:0 -show_entries stream=sample_rate,channels,bit_rate,codec_tag:format=duration,bit_rate"
+	FILE *f = run("ffprobe -v error -select_streams a:0 -show_entries stream=sample_rate,channels,bit_rate,codec_tag,bits_per_sample:format=duration,bit_rate"
 	              " -of default=nw=1 -i file:%s 2>/dev/null", fn);
 	char line[256];
 	double dur = 0;
-	int rate = 0, ch = 0, br = 0, tag = 0;
+	int rate = 0, ch = 0, br = 0, tag = 0, bits = 0;
 	if (!f) return -1;
 	while (fgets(line, sizeof line, f)) {
 		sscanf(line, "sample_rate=%d", &rate); sscanf(line, "channels=%d", &ch);
 		sscanf(line, "codec_tag=%i", &tag); sscanf(line, "duration=%lf", &dur);
+		sscanf(line, "bits_per_sample=%d", &bits);
 		if (!br) sscanf(line, "bit_rate=%d", &br);
 	}
 	pclose(f);
 	if (rate <= 0 || ch <= 0 || llround(dur * rate) <= 0) return -1;
-	s->fi = (VWFILEINFO){ llround(dur * rate), br, rate, 16, ch, tag ? tag : 0x55, 0 };
+	s->fi = (VWFILEINFO){ llround(dur * rate), br, rate, bits, ch, tag ? tag : 0x55, 0 };
 	s->path = strdup(fn);
 	return 1;
 }

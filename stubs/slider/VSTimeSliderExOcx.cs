@@ -20,7 +20,7 @@ namespace AxVSTimeSliderExLib
         private readonly List<uint[]> marks = new List<uint[]>();
         private readonly Dictionary<int, _DVSTimeSliderExEvents> sinks = new Dictionary<int, _DVSTimeSliderExEvents>();
         private int lastCookie;
-        // The default range is the 0..3600000 scale every caller works in (the mini player sets none).
+        // The default range is the 0..3600000 scale every caller works in.
         private uint min, max = 3600000, pos, zoomPos, zoomSize = 3600000, pageSize = 1;
         private ushort style;
         private int selected = -1;
