@@ -684,7 +684,7 @@ namespace VoiceWriting.Tests
 		{
 			ScribeView view = Get<ScribeView>("KakiokosiScribeView");
 			RichTextBox memo = (RichTextBox)view.Controls.Find("rtbMemoArea", true)[0];
-			memo.Text = "abcdef";
+			memo.Text = "あいうえおか";
 			memo.Select(0, 0);
 			Call("setScribeViewContextMenuStatus");
 			Assert.False(Get<ToolStripMenuItem>("MemoCutToolStripMenuItem").Enabled);
@@ -694,11 +694,11 @@ namespace VoiceWriting.Tests
 			Call("setScribeViewContextMenuStatus");
 			Assert.True(Get<ImageButton>("CopyImageButton").Enabled);
 			Click("CutImageButton");
-			Assert.Equal("def", memo.Text);
+			Assert.Equal("えおか", memo.Text);
 			// Ctrl+V はメモのコンテキストメニューの貼り付けを行う
 			memo.Select(3, 0);
 			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(memo, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
-			Assert.Equal("defabc", memo.Text);
+			Assert.Equal("えおかあいう", memo.Text);
 		}
 
 		[Fact]

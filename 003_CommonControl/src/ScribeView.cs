@@ -559,13 +559,13 @@ namespace CommonControl
         {
             if (!m_HasFocusTextArea)
             {
-                // Pasting with the Text format inserts plain text only, so no formatting is
-                // brought in from the clipboard.
-                this.rtbMemoArea.Paste(DataFormats.GetFormat(DataFormats.Text));
+                // Pasting with the UnicodeText format inserts plain text only, so no formatting is
+                // brought in from the clipboard (the Text format is ASCII under Mono).
+                this.rtbMemoArea.Paste(DataFormats.GetFormat(DataFormats.UnicodeText));
             }
             else
             {
-                this.rtbTextArea.Paste(DataFormats.GetFormat(DataFormats.Text));
+                this.rtbTextArea.Paste(DataFormats.GetFormat(DataFormats.UnicodeText));
             }
         }
 
