@@ -11,7 +11,7 @@ namespace VoiceWriting.Tests
 	/// </summary>
 	public class KeyTests : IDisposable
 	{
-		const string KEY_SETTINGS = @"SOFTWARE\NordaVo\Voice Writing\Light\Setting\KeySettings";
+		internal const string KEY_SETTINGS = @"SOFTWARE\NordaVo\Voice Writing\Light\Setting\KeySettings";
 		const string UNINSTALL = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\";
 
 		readonly CKeyActionManager keyMan = CKeyActionManager.GetInstance();

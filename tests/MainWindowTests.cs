@@ -257,6 +257,16 @@ namespace VoiceWriting.Tests
 			Click("ResetMenuItem");
 			Assert.Empty(Names());
 
+			// 名前が一つ既にある貼り付けは、メッセージを出して何もコピーしない
+			File.Copy(Path.Combine(fx.Music, "a.wav"), Path.Combine(fx.Empty, "a.wav"));
+			ShowFolder(fx.Music);
+			Select("a.wav", "b.wav");
+			Click("FileCopyToolStripMenuItem");
+			ShowFolder(fx.Empty);
+			Assert.NotNull(NextDialogCaption(() => Click("FilePasteToolStripMenuItem")));
+			Assert.False(File.Exists(Path.Combine(fx.Empty, "b.wav")));
+			File.Delete(Path.Combine(fx.Empty, "a.wav"));
+
 			ShowFolder(fx.Music);
 			Select("b.wav");
 			Click("FileCutToolStripMenuItem");
@@ -431,8 +441,8 @@ namespace VoiceWriting.Tests
 			Assert.Equal(1800000u, s.Pos);
 			Assert.StartsWith("00:00:05/", Counter);
 
-			// 一時停止操作時に自動実行なら、一時停止で巻き戻し時間（500ms）戻る
-			RegistryManager.GetInstance().RegistryWrite(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, "SettingAutoExecute", "True");
+			// 一時停止操作時に自動実行（未保存ならキー設定画面の表示どおりオン）で、一時停止で巻き戻し時間（500ms）戻る
+			using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(KeyTests.KEY_SETTINGS)) k.DeleteValue("SettingAutoExecute", false);
 			Click("AllSelectimageButton");
 			Click("PlayMenuItem");
 			TestUi.Pump(300);
@@ -573,20 +583,31 @@ namespace VoiceWriting.Tests
 		public void MiniPlayerPlaysAndMaximizeReturnsToTheMainWindow()
 		{
 			ShowFolder(fx.Music);
-			Select("a.wav");
+			Select("c.wav");
 			Click("PlayMenuItem");
-			TestUi.Pump(200);
 			Click("PauseMenuItem");
+			// 一覧のクリックでプレーヤーはリセットされ、ミニプレーヤーは選んだファイルの拡大範囲（5～7.5秒）を再生する
+			System.Drawing.Rectangle at = List.Items.Cast<ListViewItem>().First(i => i.Text == "a.wav").Bounds;
+			Call("FileListView_MouseDown", List, new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0));
+			Select("a.wav");
+			AxVSTimeSliderEx s = Slider1;
+			s.ZoomWindowSize = 900000;
+			s.ZoomWindowPos = s.Pos = 1800000;
+			Call("axVSTimeSliderEx1_ZoomWindowChanged", s, EventArgs.Empty);
 			DialogResult result = DialogResult.None;
 			TestUi.OnNextDialog(f =>
 			{
 				// 開いた時から選択ファイルの名前とカウンター
 				Assert.Equal("a.wav", f.Controls.Find("lblFileName", true)[0].Text);
 				Assert.Equal(Counter, f.Controls.Find("lblTime", true)[0].Text);
+				Assert.Equal(1800000u, ((AxVSTimeSliderEx)f.Controls.Find("axTimeSlider", true)[0]).ZoomWindowPos);
 				ImagePushButton play = (ImagePushButton)f.Controls.Find("btnPlay", true)[0];
 				Press(play);
 				TestUi.Pump(300);
-				Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+				VoicePlayer player = Get<VoicePlayer>("_player");
+				Assert.Equal(VoicePlayer.PlayStatus.Play, player.Status);
+				Assert.Equal("a.wav", Path.GetFileName(player.FileName));
+				Assert.Equal(player.CurSound.TotalTime / 2, player.StartTime);
 				Press(play);
 				Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
 				Press(f.Controls.Find("btnMaximize", true)[0]);
@@ -594,6 +615,7 @@ namespace VoiceWriting.Tests
 			}, w);
 			Click("MiniPlayerChangeMenuItem");
 			Assert.Equal(DialogResult.OK, result);
+			Click("AllSelectimageButton");
 		}
 		#endregion
 
@@ -621,26 +643,32 @@ namespace VoiceWriting.Tests
 			ShowFolder(fx.Music);
 			Select("a.wav");
 			IMessageFilter hook = Get<KeyHook.KeyboardHooker>("m_keyboardHooker");
-			Action<Keys, Keys> press = (modifier, key) =>
+			// modifierUpFirst: 修飾キーを先に離す
+			Action<Keys, Keys, bool> press = (modifier, key, modifierUpFirst) =>
 			{
-				foreach (int[] k in new[] { new[] { 0x100, (int)modifier }, new[] { 0x100, (int)key }, new[] { 0x101, (int)key }, new[] { 0x101, (int)modifier } })
+				int[][] ups = { new[] { 0x101, (int)key }, new[] { 0x101, (int)modifier } };
+				if (modifierUpFirst)
+				{
+					Array.Reverse(ups);
+				}
+				foreach (int[] k in new[] { new[] { 0x100, (int)modifier }, new[] { 0x100, (int)key }, ups[0], ups[1] })
 				{
 					Message m = Message.Create(w.Handle, k[0], (IntPtr)k[1], IntPtr.Zero);
 					Assert.False(hook.PreFilterMessage(ref m));
 				}
 			};
 			// キー設定ダイアログを開いている間は何もしない
-			TestUi.OnNextDialog(f => { press(Keys.ControlKey, Keys.Space); f.Close(); }, w);
+			TestUi.OnNextDialog(f => { press(Keys.ControlKey, Keys.Space, false); f.Close(); }, w);
 			Click("KeySettingMenuItem");
 			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
 
 			// 既定の Ctrl+Space で再生、Shift+PageDown（既定表の名前は PageDown、Mono の Keys 名は Next）で範囲の縮小
-			press(Keys.ControlKey, Keys.Space);
+			press(Keys.ControlKey, Keys.Space, false);
 			Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
-			press(Keys.ShiftKey, Keys.PageDown);
+			press(Keys.ShiftKey, Keys.PageDown, true);
 			Assert.Equal(1800000u, Slider1.ZoomWindowSize);
 			Click("AllSelectimageButton");
-			press(Keys.ControlKey, Keys.Space);
+			press(Keys.ControlKey, Keys.Space, true);
 			Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
 		}
 		#endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace KeyHook
@@ -61,6 +62,8 @@ namespace KeyHook
 
 		/// <summary>受け取ったメッセージで押されたままの修飾キー</summary>
 		private Keys m_HeldModifiers;
+		/// <summary>押し下げ時の修飾キー（離す時には修飾キーが先に離されていることがある）</summary>
+		private Dictionary<Keys, Keys> m_DownModifiers;
 
 		/// <summary>キーの押し下げ・離しごとに発行する</summary>
 		public event KeyboardHookedEventHandler KeyboardHooked;
@@ -71,6 +74,7 @@ namespace KeyHook
 		public KeyboardHooker()
 		{
 			m_HeldModifiers = Keys.None;
+			m_DownModifiers = new Dictionary<Keys, Keys>();
 			Application.AddMessageFilter(this);
 		}
 
@@ -86,14 +90,20 @@ namespace KeyHook
 			}
 
 			Keys keyCode = (Keys)(int)m.WParam.ToInt64() & Keys.KeyCode;
+			Keys modifiers;
 			if (down)
 			{
 				m_HeldModifiers |= getModifier(keyCode);
+				modifiers = Control.ModifierKeys | m_HeldModifiers;
+				m_DownModifiers[keyCode] = modifiers;
 			}
-			// このメッセージの時点で押されている修飾キー
-			Keys modifiers = Control.ModifierKeys | m_HeldModifiers;
-			if (!down)
+			else
 			{
+				if (!m_DownModifiers.TryGetValue(keyCode, out modifiers))
+				{
+					modifiers = Control.ModifierKeys | m_HeldModifiers;
+				}
+				m_DownModifiers.Remove(keyCode);
 				m_HeldModifiers &= ~getModifier(keyCode);
 			}
 

@@ -47,10 +47,10 @@ namespace VoiceWriting
         }
         /// <summary>
         /// Sources[i] を Destinations[i] へコピー（移動）する。既存の名前には上書きしない。
+        /// 1件でも失敗したら、それまでの分を戻して false（何も移していない）
         /// </summary>
         public virtual bool Do()
         {
-            bool bRet = true;
             for(int nCnt = 0; nCnt < m_srcPathList.Count; nCnt++)
             {
                 try
@@ -61,10 +61,14 @@ namespace VoiceWriting
                 {
                     Debug.WriteLine("CopyFiles::Do e->Message=" + e.Message);
                     MessageBox.Show(e.Message);
-                    bRet = false;
+                    List<string> dstPathList = m_dstPathList;
+                    m_dstPathList = dstPathList.GetRange(0, nCnt);
+                    Undo();
+                    m_dstPathList = dstPathList;
+                    return false;
                 }
             }
-            return bRet;
+            return true;
         }
 
         /// <summary>

@@ -241,10 +241,11 @@ namespace VoiceWriting
 
         private void setChangeSliderInfo(ZoomSliderInfo info)
         {
-            // Zoom window position and size are set before Pos so the new position is applied
-            // against the updated zoom window.
-            axTimeSlider.ZoomWindowPos = (uint)info.ZoomWindowPos;
+            // Zoom window size and position are set before Pos so the new position is applied
+            // against the updated zoom window; the size comes first, or a position past the old
+            // window's room is cut back.
             axTimeSlider.ZoomWindowSize = (uint)info.ZoomWindowSize;
+            axTimeSlider.ZoomWindowPos = (uint)info.ZoomWindowPos;
             axTimeSlider.Pos = (uint)info.Pos;
         }
 

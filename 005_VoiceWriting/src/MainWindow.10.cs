@@ -545,6 +545,12 @@ namespace VoiceWriting
 		/// </summary>
 		private void MiniPlayerChangeMenuItem_Click(object sender, System.EventArgs e)
 		{
+		    // 一時停止・再生中でなければ、メイン画面の再生と同じ選択ファイルの再生リストを渡す（選択がなければ空にする）
+		    if (_player.Status == VoicePlayer.PlayStatus.Idle && setPlayList() <= 0)
+		    {
+		        _player.Reset();
+		        setCounterInfo(string.Empty, "00:00:00", "00:00:00", 0);
+		    }
 		    FrmMiniPlayer dlg = new FrmMiniPlayer();
 		    // ミニプレーヤーのスライダーは全体表示部と同じ範囲で表示する
 		    dlg.ZoomWindowWidth = 3600000;

@@ -41,9 +41,9 @@ namespace VoiceWriting
 				// 一時停止
 				m_bPlay = false;
 				_player.Pause();
-				// 一時停止操作時に自動実行（巻き戻し）
+				// 一時停止操作時に自動実行（巻き戻し）。未保存ならキー設定画面の表示どおりオン
 				object autoExecute = m_RegMgr.RegistryRead(RegistryManager.Category.KeySettings, RegistryManager.Kind.Setting, RegistryManager.REG_KEY_SETTINGAUTOEXECUTE);
-				if ((autoExecute == null) ? RegistryManager.DEFAULT_KEYSETTING_AUTOEXECUTE : bool.Parse(autoExecute.ToString()))
+				if (autoExecute == null || bool.Parse(autoExecute.ToString()))
 				{
 					TimeSlider_Rewind(this, e);
 				}
@@ -61,23 +61,9 @@ namespace VoiceWriting
 			}
 			else
 			{
-				// 選択ファイルの再生リストを作る
-				PlayVoiceList playList = new PlayVoiceList();
-				foreach (ListViewItem item in FileListView.SelectedItems)
-				{
-					try
-					{
-						playList.Add(new PlayVoiceSound(this.Handle, item.Name));
-					}
-					catch (Exception ex)
-					{
-						Debug.WriteLine("!!!Error MainWindow::PlayImageButton_Click e->Message=" + ex.Message);
-					}
-				}
 				ret = -1;
-				if (0 < playList.Count())
+				if (0 < setPlayList())
 				{
-					_player.SetProperty(this, playList);
 					_player.SetZoomSliderInfo(axVSTimeSliderEx1.ZoomWindowPos, axVSTimeSliderEx1.ZoomWindowSize, axVSTimeSliderEx1.Pos, 3600000);
 					ret = _player.Play(VoicePlayer.PlayAction.Play);
 				}
@@ -93,6 +79,31 @@ namespace VoiceWriting
 			m_bPlay = true;
 			SetPlayFileStatus(_player.CurSound.FileName, StatusType.Play);
 			setPrevNextButtonEnabled();
+		}
+
+		/// <summary>
+		/// 選択ファイルの再生リストを作り、ファイルがあればプレーヤーに渡す
+		/// </summary>
+		/// <returns>再生リストのファイル数</returns>
+		private int setPlayList()
+		{
+			PlayVoiceList playList = new PlayVoiceList();
+			foreach (ListViewItem item in FileListView.SelectedItems)
+			{
+				try
+				{
+					playList.Add(new PlayVoiceSound(this.Handle, item.Name));
+				}
+				catch (Exception ex)
+				{
+					Debug.WriteLine("!!!Error MainWindow::setPlayList e->Message=" + ex.Message);
+				}
+			}
+			if (0 < playList.Count())
+			{
+				_player.SetProperty(this, playList);
+			}
+			return playList.Count();
 		}
 
 		/// <summary>
