@@ -2,6 +2,8 @@
 # Starts VoiceWriting under Mono (build first: ./test.sh, or dotnet build VoiceWriting.slnx).
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# the Windows fonts the forms name resolve to an installed font of the same metrics
+export FONTCONFIG_FILE="$PWD/005_VoiceWriting/fonts.conf"
 # the browser stand-in (IExplore.exe) and the other stand-in programs
 export PATH="$PWD/stubs/bin:$PATH"
 # HKLM settings: Mono keeps them in files; a user who is not root keeps them in a folder of his own

@@ -200,6 +200,11 @@ namespace VoiceWriting.Tests
 			Call("saveCurrentSettings");
 			Assert.Equal("True", RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, "IsShort"));
 			Click("OpenPanelImageButton");
+			// 書き起こし画面は開き直した枠の幅いっぱいで、下端は枠の下端（ステータスバーの上）
+			Panel scribe = Get<Panel>("Kakiokosipanel");
+			Control view = Get<Control>("KakiokosiScribeView");
+			Assert.InRange(view.Width, scribe.Width - 1, scribe.Width);
+			Assert.Equal(scribe.Height, view.Bottom);
 			Call("saveCurrentSettings");
 			Assert.Equal("False", RegistryManager.GetInstance().RegistryRead(RegistryManager.Category.Window, RegistryManager.Kind.Setting, "IsShort"));
 		}

@@ -1239,7 +1239,7 @@ namespace CommonControl
             // ScribeView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.tableView1);
             this.Name = "ScribeView";
             this.Size = new System.Drawing.Size(255, 112);

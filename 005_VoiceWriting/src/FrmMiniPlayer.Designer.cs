@@ -52,10 +52,10 @@ namespace VoiceWriting
             this.lblFileName.Font = new System.Drawing.Font("MS UI Gothic", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblFileName.ForeColor = System.Drawing.Color.White;
             this.lblFileName.Location = new System.Drawing.Point(116, 20);
-            this.lblFileName.MaximumSize = new System.Drawing.Size(137, 13);
-            this.lblFileName.MinimumSize = new System.Drawing.Size(137, 13);
+            this.lblFileName.MaximumSize = new System.Drawing.Size(137, 15);
+            this.lblFileName.MinimumSize = new System.Drawing.Size(137, 15);
             this.lblFileName.Name = "lblFileName";
-            this.lblFileName.Size = new System.Drawing.Size(137, 13);
+            this.lblFileName.Size = new System.Drawing.Size(137, 15);
             this.lblFileName.TabIndex = 10;
             this.lblFileName.Text = "FileName 20090407";
             // 
@@ -65,10 +65,10 @@ namespace VoiceWriting
             this.lblTime.Font = new System.Drawing.Font("MS UI Gothic", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblTime.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(162)))), ((int)(((byte)(228)))), ((int)(((byte)(69)))));
             this.lblTime.Location = new System.Drawing.Point(269, 20);
-            this.lblTime.MaximumSize = new System.Drawing.Size(137, 13);
-            this.lblTime.MinimumSize = new System.Drawing.Size(137, 13);
+            this.lblTime.MaximumSize = new System.Drawing.Size(137, 15);
+            this.lblTime.MinimumSize = new System.Drawing.Size(137, 15);
             this.lblTime.Name = "lblTime";
-            this.lblTime.Size = new System.Drawing.Size(137, 13);
+            this.lblTime.Size = new System.Drawing.Size(137, 15);
             this.lblTime.TabIndex = 11;
             this.lblTime.Text = "00:14:13/00:35:10";
             // 

@@ -334,6 +334,8 @@ namespace VoiceWriting
 		{
 			//ウインドウの高さを保持データで復帰させる
 			Height = m_height;
+			// 閉じた時に高さ0の枠に合わせて縮んだ書き起こし画面を、枠の下端まで戻す（Mono は縮んだ配置を覚え直す）
+			KakiokosiScribeView.Height = Kakiokosipanel.Height - KakiokosiScribeView.Top;
 
 			//サイズ変更ON
 			MaximizeBox = true;
