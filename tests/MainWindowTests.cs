@@ -353,6 +353,25 @@ namespace VoiceWriting.Tests
 		}
 
 		[Fact]
+		public void TreeClickThatEndsARenameLeavesTheMouseToTheList()
+		{
+			ShowFolder(fx.Music);
+			Select("a.wav");
+			List.LabelEdit = true;
+			List.Items.Cast<ListViewItem>().First(i => i.Text == "a.wav").BeginEdit();
+			TestUi.Pump(50);
+			// 名前の変更中に別のフォルダーをクリックする。ボタンを離したメッセージは既に届いている
+			TreeNode empty = Tree.SelectedNode.Parent.Nodes.Cast<TreeNode>().First(n => n.Text == "empty");
+			MethodInfo wndProc = typeof(TreeView).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+			IntPtr at = (IntPtr)((empty.Bounds.Y + 2) << 16 | (empty.Bounds.X + 2));
+			Tree.BeginInvoke(new Action(() => wndProc.Invoke(Tree, new object[] { Message.Create(Tree.Handle, 0x202, IntPtr.Zero, at) })));
+			wndProc.Invoke(Tree, new object[] { Message.Create(Tree.Handle, 0x201, (IntPtr)1, at) });
+			TestUi.Pump(50);
+			Assert.False(Tree.Capture);
+			Assert.Equal(fx.Empty, Call("getFilePath", Tree.SelectedNode));
+		}
+
+		[Fact]
 		public void NewFolderIsCreatedAndRemovedByUndo()
 		{
 			ShowFolder(fx.Empty);
@@ -458,6 +477,24 @@ namespace VoiceWriting.Tests
 			TestUi.Pump(300);
 			Assert.Equal(paused, Counter);
 			Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
+
+			// 再生中の一覧のクリックで止まり、その後の縮小はメッセージなしに範囲を変え、再生はクリックしたファイル
+			Click("PlayMenuItem");
+			string shown = null;
+			using (TestUi.OnNextDialog(f => { shown = f.Text; f.Close(); }, w))
+			{
+				System.Drawing.Rectangle at = List.Items.Cast<ListViewItem>().First(i => i.Text == "c.wav").Bounds;
+				Call("FileListView_MouseDown", List, new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0));
+				Select("c.wav");
+				Click("ReductionimageButton");
+				TestUi.Pump(300);
+			}
+			Assert.Null(shown);
+			Assert.Equal(1800000u, s.ZoomWindowSize);
+			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
+			Click("PlayMenuItem");
+			Assert.Equal("c.wav", Path.GetFileName(Get<VoicePlayer>("_player").FileName));
+			Click("AllSelectimageButton");
 		}
 
 		[Fact]

@@ -710,6 +710,11 @@ namespace VoiceWriting
 		/// </summary>
 		private void FolderTreeView_MouseDown(object sender, MouseEventArgs e){
 		    TreeNode pSelectedNode = null;
+		    // 一覧の名前の変更がこのクリックで終わると、Mono はその終了処理（DoEvents）で先にボタンを離す処理をし、
+		    // ツリーがマウスを取ったままになる。ボタンがもう離れていればマウスを放す
+		    if (MouseButtons.None == Control.MouseButtons) {
+		        FolderTreeView.Capture = false;
+		    }
 		    
 		    // 音源は停止状態にしておく（波形編集などで再生中だと処理に支障が出る）
 		    var player = _player;

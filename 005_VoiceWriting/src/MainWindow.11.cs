@@ -41,6 +41,7 @@ namespace VoiceWriting
             if (_player.Status != VoicePlayer.PlayStatus.Idle)
             {
                 //リセットする
+                m_bPlay = false;
                 _player.Reset();
             }
 
