@@ -478,23 +478,33 @@ namespace VoiceWriting.Tests
 			Assert.Equal(paused, Counter);
 			Assert.Equal(VoicePlayer.PlayStatus.Pause, Get<VoicePlayer>("_player").Status);
 
-			// 再生中の一覧のクリックで止まり、その後の縮小はメッセージなしに範囲を変え、再生はクリックしたファイル
+			// 再生中の一覧・フォルダー・見出しのクリックや最新の情報に更新で止まり、その後の縮小はメッセージなしに範囲を変え、再生はクリックしたファイル
 			Click("PlayMenuItem");
-			string shown = null;
-			using (TestUi.OnNextDialog(f => { shown = f.Text; f.Close(); }, w))
+			foreach (Action reset in new Action[] {
+				() => {
+					System.Drawing.Rectangle at = List.Items.Cast<ListViewItem>().First(i => i.Text == "c.wav").Bounds;
+					Call("FileListView_MouseDown", List, new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0));
+				},
+				() => Call("FolderTreeView_MouseDown", Tree, new MouseEventArgs(MouseButtons.Left, 1, Tree.SelectedNode.Bounds.X + 2, Tree.SelectedNode.Bounds.Y + 2, 0)),
+				() => Call("FileListView_ColumnClick", List, new ColumnClickEventArgs(0)),
+				() => Click("UpdateMenuItem") })
 			{
-				System.Drawing.Rectangle at = List.Items.Cast<ListViewItem>().First(i => i.Text == "c.wav").Bounds;
-				Call("FileListView_MouseDown", List, new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0));
-				Select("c.wav");
-				Click("ReductionimageButton");
-				TestUi.Pump(300);
+				Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);
+				string shown = null;
+				using (TestUi.OnNextDialog(f => { shown = f.Text; f.Close(); }, w))
+				{
+					reset();
+					Select("c.wav");
+					Click("ReductionimageButton");
+					TestUi.Pump(300);
+				}
+				Assert.Null(shown);
+				Assert.Equal(1800000u, s.ZoomWindowSize);
+				Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
+				Click("PlayMenuItem");
+				Assert.Equal("c.wav", Path.GetFileName(Get<VoicePlayer>("_player").FileName));
+				Click("AllSelectimageButton");
 			}
-			Assert.Null(shown);
-			Assert.Equal(1800000u, s.ZoomWindowSize);
-			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
-			Click("PlayMenuItem");
-			Assert.Equal("c.wav", Path.GetFileName(Get<VoicePlayer>("_player").FileName));
-			Click("AllSelectimageButton");
 		}
 
 		[Fact]

@@ -472,6 +472,7 @@ namespace VoiceWriting
 		    // Playback is reset before the trees are rebuilt, because a playing source interferes
 		    // with wave editing and similar processing.
 		    if(VoicePlayer.PlayStatus.Idle != player.Status){
+		        m_bPlay = false;
 		        player.Reset();
 		    }
 		    
@@ -721,6 +722,7 @@ namespace VoiceWriting
 		    // Playback is reset before the selection changes, because it interferes with
 		    // processing such as wave editing.
 		    if(VoicePlayer.PlayStatus.Idle != player.Status){
+		        m_bPlay = false;
 		        player.Reset();
 		    }
 		    

@@ -388,6 +388,7 @@ namespace VoiceWriting
         private void FileListView_ColumnClick(System.Object sender, System.Windows.Forms.ColumnClickEventArgs e)
         {
             //選択項目消去
+            m_bPlay = false;
             _player.Reset();
             if (FileListView.SelectedItems.Count <= 0)
             {
