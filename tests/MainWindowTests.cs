@@ -395,8 +395,12 @@ namespace VoiceWriting.Tests
 			TestWave.Write(Path.Combine(fx.Music, "d.wav"), 8000, 16, 1, 1);
 			try
 			{
+				TreeNode music = Tree.SelectedNode;
 				Click("UpdateMenuItem");
 				Assert.Equal(4, List.Items.Count);
+				// 並べ替えたツリーは、フォルダーを表示する位置に置く
+				music.EnsureVisible();
+				Assert.Same(music, Tree.GetNodeAt(music.Bounds.X + 2, music.Bounds.Y + 2));
 			}
 			finally
 			{

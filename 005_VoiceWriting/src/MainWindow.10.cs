@@ -490,12 +490,13 @@ namespace VoiceWriting
 		        FileHenkanTreeView.BeginUpdate();
 		    	RefreshExplorerTree(FolderTreeView);
 		        RefreshExplorerTree(FileHenkanTreeView); 	
-		        FolderTreeView.Sort();
-		        FileHenkanTreeView.Sort();
 		    }finally{
 		        this.Cursor = Cursors.Default;
 		        FolderTreeView.EndUpdate();
 		        FileHenkanTreeView.EndUpdate();
+		        // Mono は更新中の並べ替えでは表示順を計算し直さないので、更新を終えてから並べ替える
+		        FolderTreeView.Sort();
+		        FileHenkanTreeView.Sort();
 		    }
 		    
 		    try{
