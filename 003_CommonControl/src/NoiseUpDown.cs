@@ -152,7 +152,7 @@ namespace CommonControl
             this.btnNoice.Name = "btnNoice";
             this.btnNoice.Size = new System.Drawing.Size(32, 33);
             this.btnNoice.TabIndex = 2;
-            this.btnNoice.Text = "02";
+            this.btnNoice.Text = " 1";
             this.btnNoice.UseVisualStyleBackColor = false;
             // 
             // NoiseUpDown
