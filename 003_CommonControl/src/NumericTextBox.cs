@@ -119,13 +119,12 @@ namespace CommonControl
             // 数字とコントロール文字以外はイベントをキャンセルする
             // 1桁目以外に小数点、-が存在する場合も同様
             bool ret = false;
-            // A minus sign is allowed only when the property permits it and, for typed keys, only
-            // with the caret at position 0. Pasted text skips the caret check, so a pasted "-" is
-            // accepted anywhere and is rejected only if a later digit makes the combined text fail
-            // to parse.
+            // A minus sign is allowed only when the property permits it and only at position 0.
+            // For pasted text the position is the caret plus the characters accepted so far, so a
+            // pasted "-" is accepted only as the first pasted character with the caret at 0.
             if (c.ToString().Equals("-"))
             {
-                if (this.m_IsAllowLeadingSign == false || (isPaste == false && this.SelectionStart > 0))
+                if (this.m_IsAllowLeadingSign == false || this.SelectionStart + this.m_InputedText.Length - this.Text.Length > 0)
                 {
                     ret = true;
                 }
@@ -161,7 +160,8 @@ namespace CommonControl
             {
                 // A digit is checked the same way, which rejects digits after an invalid prefix
                 // such as a lone "-" that does not parse.
-                if (isNumeric(this.m_InputedText + c.ToString()) == false)
+                if (isNumeric(this.m_InputedText + c.ToString()) == false
+                    || (isPaste == false && this.SelectionStart == 0 && this.SelectionLength == 0 && this.Text.StartsWith("-")))
                 {
                     ret = true;
                 }
@@ -267,13 +267,13 @@ namespace CommonControl
                 {
                     if (this.Text.EndsWith(".") == false)
                     {
-                        float value;
-                        if (float.TryParse(this.Text, out value))
+                        double value;
+                        if (double.TryParse(this.Text, out value))
                         {
                             int decimalPlace = this.m_DecimalPlace;
                             // Reformats to exactly DecimalPlace fractional digits, e.g. "1.5" with
-                            // DecimalPlace 2 becomes "1.50". Parsing goes through float, so long
-                            // values lose precision beyond about seven significant digits.
+                            // DecimalPlace 2 becomes "1.50". Parsing goes through double, matching
+                            // the numeric check used while typing.
                             this.Text = string.Format("{0,0:F" + decimalPlace.ToString() + "}", value);
                         }
                     }
