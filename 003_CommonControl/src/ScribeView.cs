@@ -374,7 +374,7 @@ namespace CommonControl
                     return;
                 }
 
-                string ext = Path.GetExtension(ofd.FileName);
+                string ext = Path.GetExtension(ofd.FileName).ToLower();
                 // The extension picks the loader. VMT fills both panes, and any other extension
                 // loads into the text pane only, as plain text unless it contains "rtf".
                 if (ext.Contains("vmt"))
@@ -443,7 +443,7 @@ namespace CommonControl
 
                     case FileType.RTF:
                         m_BeforeEditMemoArea.Remove(0, m_BeforeEditMemoArea.Length);
-                        m_BeforeEditTextArea.Append(this.rtbTextArea.Rtf);
+                        m_BeforeEditTextArea.Append(this.rtbTextArea.Text);
                         break;
 
                     default:
@@ -835,8 +835,8 @@ namespace CommonControl
                 this.m_BeforeEditTextArea.Remove(0, m_BeforeEditTextArea.Length);
 
                 // Plain text and RTF files hold only the text pane, so the memo baseline is left
-                // empty for those types. For RTF, the baseline holds the Rtf markup rather than
-                // Text.
+                // empty for those types. For RTF, the baseline also holds Text, as isEdited
+                // compares Text.
                 switch (m_OpenFileType)
                 {
                     case FileType.VMT:
@@ -851,7 +851,7 @@ namespace CommonControl
 
                     case FileType.RTF:
                         m_BeforeEditMemoArea.Remove(0, m_BeforeEditMemoArea.Length);
-                        this.m_BeforeEditTextArea.Append(this.rtbTextArea.Rtf);
+                        this.m_BeforeEditTextArea.Append(this.rtbTextArea.Text);
                         break;
 
                     default:
