@@ -114,6 +114,8 @@ namespace CommonControl
             }
             set
             {
+                this.Invalidate(pictureBoxThumb.Bounds);
+                pictureBoxThumb.SetBounds(ValueToThumbBound_X(value), 0, 0, 0, BoundsSpecified.X);
                 SetValue(value, true);
             }
         }
@@ -263,7 +265,7 @@ namespace CommonControl
         protected override void OnLayout(LayoutEventArgs levent)
         {
             // Height is forced to the background image height each time the bounds change.
-            if (levent.AffectedProperty.ToString().Equals("Bounds") && this.Image != null)
+            if (levent.AffectedProperty != null && levent.AffectedProperty.ToString().Equals("Bounds") && this.Image != null)
             {
                 this.SetBounds(0, 0, 0, this.Image.Height, BoundsSpecified.Height);
             }
@@ -349,9 +351,9 @@ namespace CommonControl
                 pictureBoxThumb.SetBounds(unused, 0, 0, 0, BoundsSpecified.X);
                 pictureBoxThumb.Image = imageListThumb.Images[1];
                 Update();
-                // Assigning Value goes through SetValue(value, true), so user clicks and drags
+                // SetValue(value, true) is called directly, so user clicks and drags
                 // raise ValueChanged only when the value actually changes.
-                Value = newSeekValue;
+                SetValue(newSeekValue, true);
             }
         }
 
