@@ -67,12 +67,11 @@ public class SplitView : SplitContainer
     {
         Rectangle splitterRectangle = this.SplitterRectangle;
         e.Graphics.FillRectangle((System.Drawing.Brush) new TextureBrush(this.picBar.BackgroundImage), splitterRectangle);
-        Rectangle bounds = this.Bounds;
-        // The grip is drawn at SplitterDistance horizontally and at Bounds.Y plus half the height
-        // vertically. For example, Y 0 and height 100 give y 50.
+        // The grip is drawn at SplitterDistance horizontally and at half the height
+        // vertically. For example, height 100 gives y 50.
         int height = this.Bounds.Height;
         int num = height / 2;
-        e.Graphics.DrawImage(this.imgList.Images[0], this.SplitterDistance, bounds.Y + num);
+        e.Graphics.DrawImage(this.imgList.Images[0], this.SplitterDistance, num);
     }
 
     protected override bool ShowFocusCues => false;
