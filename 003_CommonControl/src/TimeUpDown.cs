@@ -260,6 +260,9 @@ namespace CommonControl
                 this.m_PreHH = int.Parse(curCounterArray[0]);
                 this.m_PreMM = int.Parse(curCounterArray[1]);
                 this.m_PreSS = int.Parse(curCounterArray[2]);
+
+                // The counter holds the value of the field it currently steps.
+                this.udCounter.Value = (this.m_Kind == SelectedKind.Hour) ? this.m_CurHH : ((this.m_Kind == SelectedKind.Minute) ? this.m_CurMM : this.m_CurSS);
             }
             else
             {
@@ -369,8 +372,13 @@ namespace CommonControl
             this.m_Kind = SelectedKind.Hour;
             // Entering or clicking a field records its value as the rollback point and loads it
             // into the counter so the up/down buttons step this field.
-            this.m_PreHH = int.Parse(this.txtHH.Text);
-            decimal val = decimal.Parse(this.txtHH.Text);
+            int curHH;
+            if (int.TryParse(this.txtHH.Text, out curHH) == false)
+            {
+                return;
+            }
+            this.m_PreHH = curHH;
+            decimal val = curHH;
             // Assigning a different value raises ValueChanged, which rechecks the range with this
             // field as the target.
             this.udCounter.Value = val;
@@ -385,8 +393,13 @@ namespace CommonControl
             this.txtMM.SelectAll();
             this.txtHH.DeselectAll();
             this.m_Kind = SelectedKind.Minute;
-            this.m_PreMM = int.Parse(this.txtMM.Text);
-            decimal val = decimal.Parse(this.txtMM.Text);
+            int curMM;
+            if (int.TryParse(this.txtMM.Text, out curMM) == false)
+            {
+                return;
+            }
+            this.m_PreMM = curMM;
+            decimal val = curMM;
             this.udCounter.Value = val;
         }
 
@@ -399,8 +412,13 @@ namespace CommonControl
             this.txtMM.DeselectAll();
             this.txtHH.DeselectAll();
             this.m_Kind = SelectedKind.Second;
-            this.m_PreSS = int.Parse(this.txtSS.Text);
-            decimal val = decimal.Parse(this.txtSS.Text);
+            int curSS;
+            if (int.TryParse(this.txtSS.Text, out curSS) == false)
+            {
+                return;
+            }
+            this.m_PreSS = curSS;
+            decimal val = curSS;
             this.udCounter.Value = val;
         }
 
