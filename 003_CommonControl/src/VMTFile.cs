@@ -56,8 +56,8 @@ namespace CommonControl
                 throw new ArgumentNullException(filePath);
             }
 
-            // This is a case-sensitive substring test: ".vmt" and ".vmtx" pass, ".VMT" does not.
-            if (!Path.GetExtension(filePath).Contains("vmt"))
+            // A substring test on the lower-cased extension: ".vmt", ".VMT" and ".vmtx" pass.
+            if (!Path.GetExtension(filePath).ToLower().Contains("vmt"))
             {
                 throw new ArgumentException("extension is not vmt.");
             }
@@ -112,7 +112,7 @@ namespace CommonControl
                 throw new ArgumentNullException(filePath);
             }
 
-            if (!Path.GetExtension(filePath).Contains("vmt"))
+            if (!Path.GetExtension(filePath).ToLower().Contains("vmt"))
             {
                 throw new ArgumentException("extension is not vmt.");
             }
@@ -122,11 +122,17 @@ namespace CommonControl
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
 
-                // An existing file must be well-formed XML, or Load throws and nothing is written.
+                // An existing file that is not well-formed XML is still overwritten.
                 // Its content is then discarded and fully replaced.
                 if (File.Exists(filePath))
                 {
-                    doc.Load(filePath);
+                    try
+                    {
+                        doc.Load(filePath);
+                    }
+                    catch (XmlException)
+                    {
+                    }
                     doc.RemoveAll();
                 }
                 XmlElement root = doc.CreateElement("VoiceWriting");
