@@ -625,7 +625,7 @@ namespace VoiceWriting
 					float fValue = Single.Parse( this.txtExpansion.Text );
 					// The stored unit is tenths of a percent: 150.5 becomes 1505. The cast
 					// truncates, so a second decimal digit is dropped (150.56 gives 1505).
-					int temp = (int)( fValue * 10.0 );
+					int temp = (int)( (decimal)fValue * 10 );
 					// An out-of-range or unparsable entry leaves the scroll bar and the stored
 					// value unchanged, and the text below is reset to the last accepted value.
 					// Expansion accepts 1001..5000 (100.1% to 500.0%), reduction 200..999 (20.0%
@@ -650,7 +650,7 @@ namespace VoiceWriting
 				try
 				{
 					float fValue = Single.Parse( this.txtReduction.Text );
-					int temp = (int)( fValue * 10.0 );
+					int temp = (int)( (decimal)fValue * 10 );
 					if( this.srlReduction.Minimum <= temp && temp <= this.srlReduction.Maximum )
 					{
 						m_ReductionValue = fValue;
