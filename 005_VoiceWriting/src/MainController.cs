@@ -71,7 +71,7 @@ namespace VoiceWriting
 		/// </summary>
 		private MainController(){
 			// Starting state is Scribe mode in GRID_MODE with both recording and playback allowed;
-			// no shown member changes these fields afterwards.
+			// only SetAppStatus changes _status afterwards, and no shown member changes the others.
 			_canPlay = true;
 			_canRec = true;
 			_status = enumSystemStateID.GRID_MODE;
@@ -147,8 +147,8 @@ namespace VoiceWriting
 		/// </summary>
 		/// <param name="status_id"></param>
 		public void SetAppStatus(enumSystemStateID status_id){
-			// Only raises OnChangeStatus; _status is not updated, so Status keeps returning the
-			// value set in the constructor.
+			// Updates _status and then raises OnChangeStatus.
+			_status = status_id;
 			if(OnChangeStatus != null){
 				OnChangeStatus(status_id);
 			}
