@@ -294,7 +294,7 @@ namespace VoiceWriting
 		    }
 		    
 		    // 元に戻すの状態を変更
-		    this.setLastOperation(null);
+		    this.setLastOperation(m_lastOperation);
 		}
 		
 		/// <summary>
@@ -828,10 +828,10 @@ namespace VoiceWriting
 		/// 貼り付けサブメニュー選択時の処理
 		/// </summary>
 		private void FolderPasteToolStripMenuItem_Click(System.Object sender, System.EventArgs e){
-		    // Operation is dereferenced without a null check, so this handler expects a cut or
-		    // copy to be pending.
-		    if ( (m_interClipboard.Operation.GetType() == typeof(CopyFiles))   ||
-		         (m_interClipboard.Operation.GetType() == typeof(CopyFolders)) ){
+		    // Nothing is pasted when no cut or copy is pending.
+		    if ( m_interClipboard.Operation != null &&
+		        ((m_interClipboard.Operation.GetType() == typeof(CopyFiles))   ||
+		         (m_interClipboard.Operation.GetType() == typeof(CopyFolders))) ){
 		        IOperation operation = m_interClipboard.PopOperation();
 		        CopyFiles copyFile = operation as CopyFiles;
 		        // The popped operation is cast to CopyFiles even when its type is CopyFolders, so
