@@ -114,10 +114,9 @@ namespace VoiceWriting
             //右クリックなら
             if (m_IsListMouseDown)
             {
-                // The menu opens at the release point. m_IsListMouseDown is not cleared here, only
-                // on the next left click.
+                // The menu opens at the release point, and m_IsListMouseDown is cleared here.
                 FileListContextMenuStrip.Show(FileListView, e.X, e.Y);
-                m_IsMouseDown = false;
+                m_IsListMouseDown = false;
             }
         }
 
@@ -786,7 +785,6 @@ namespace VoiceWriting
             string tempChange;
             string message;
             RenameFile rf;
-            int cnt;
             Rectangle rc;
 
             string strOrg = Path.GetFileName(this.FileListView.Items[e.Item].Name);
@@ -823,8 +821,7 @@ namespace VoiceWriting
             }
 
             //Editring状態で編集UIを閉じることがあるので、SelectedItems(i)の使用を止める。。
-            cnt = this.FileListView.SelectedItems.Count - 1;
-            tempOrg = this.FileListView.SelectedItems[cnt].Name;
+            tempOrg = this.FileListView.Items[e.Item].Name;
 
             tempChange = Path.Combine(Path.GetDirectoryName(tempOrg), e.Label);
             //拡張子が異なっていれば
