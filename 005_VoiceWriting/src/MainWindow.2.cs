@@ -506,7 +506,7 @@ namespace VoiceWriting
 			this.speakerButtonE.imgList_P.Images.Add(wkApp.GetResouceImage("speakerE_6_d"   ));
 			this.speakerButtonE.imgList_P.Images.Add(wkApp.GetResouceImage("speakerE_7_d"   ));
 			this.speakerButtonE.imgList_P.Images.Add(wkApp.GetResouceImage("speakerE_8_d"   ));
-			this.speakerButtonE.imgList_P.Images.Add(wkApp.GetResouceImage("speakerE_9_dpng"));
+			this.speakerButtonE.imgList_P.Images.Add(wkApp.GetResouceImage("speakerE_9_d"   ));
 			this.speakerButtonE.imgList_P.Images.Add(wkApp.GetResouceImage("speakerE_full_d"));
 		    // These Values are assigned only after all fifteen image lists are full, so any image
 		    // picked from the lists by Value is already loaded. Keep these lines below the last
