@@ -82,7 +82,7 @@ namespace VoiceWriting
 				// finishes, so this handler can be called from a non-UI thread.
 				this.Invoke(new ChangeFileStatusDelegate(SetPlayFileStatus),
 					new object[] { e.FileName, StatusType.Play });
-				setItemIndexSlider(e.FileName);
+				this.Invoke((MethodInvoker)delegate { setItemIndexSlider(e.FileName); });
 			}
 
 			// 再生が終了した場合
