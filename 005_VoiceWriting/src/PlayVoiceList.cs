@@ -153,11 +153,11 @@ namespace VoiceWriting
             // Only indexes from 0 up to the current one are accepted; any other value throws
             // ArgumentException. After removal the cursor jumps to the last item. For example,
             // removing index 0 from a list of 3 leaves the cursor at 1, and emptying the list
-            // leaves it at -1.
+            // leaves it at 0.
             if (index > -1 && index <= _playIndex)
             {
                 _playList.RemoveAt(index);
-                _playIndex = _playList.Count - 1;
+                _playIndex = Math.Max(0, _playList.Count - 1);
             }
             else
             {
@@ -180,9 +180,9 @@ namespace VoiceWriting
                     }
                 }
 
-                // Every sound is closed first. The cursor is not reset here; only Finish sets it
-                // back to 0.
+                // Every sound is closed first. The cursor is then set back to 0.
                 _playList.Clear();
+                this._playIndex = 0;
             }
         }
 
