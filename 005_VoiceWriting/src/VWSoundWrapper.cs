@@ -115,6 +115,7 @@ namespace VoiceWriting {
 
 		//アンマネージドリソースを解放;
 		private void ReleaseUnManagedResources(){
+			VWSoundWrapClose();
 		}
 
 		//マネージドリソースを解放;
@@ -444,10 +445,10 @@ namespace VoiceWriting {
 		#region IDisposable メンバ
 
 		/// <summary>
-		/// Both cleanup methods run only when e is false, which the public Dispose never passes.
+		/// Both cleanup methods run only when e is true, which the public Dispose passes.
 		/// </summary>
 		protected virtual void Dispose(bool e) {
-			if (e == false ) {
+			if (e) {
 				try {
 					//マネージドリソース開放
 					ReleaseManagedResources();
@@ -459,8 +460,7 @@ namespace VoiceWriting {
 		}
 
 		/// <summary>
-		/// Dispose does not call VWSoundWrapClose, so callers must close an open handle themselves
-		/// before disposing.
+		/// Dispose calls VWSoundWrapClose, so an open handle is closed when the wrapper is disposed.
 		/// </summary>
 		public void Dispose() {
 			Dispose(true);
