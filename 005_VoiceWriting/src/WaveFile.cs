@@ -191,11 +191,13 @@ namespace VoiceWriting
                 if (m_fpWav != null)
                 {
                     Module1.fclose((_iobuf*)m_fpWav);
+                    m_fpWav = null;
                 }
 
                 if (m_pWfx != null)
                 {
                     Module1.delete(m_pWfx);
+                    m_pWfx = null;
                 }
             }
         }
