@@ -268,8 +268,8 @@ namespace VoiceWriting
             this.btnOkoshiyasu.ImageBackGround_Disable = res.GetResouceImage("btn_l02_g");
 
             this.btnSave.ImageBackGround_Normal = res.GetResouceImage("btn_m17");
-            this.btnSave.ImageBackGround_Focus = res.GetResouceImage("btn_m17._r");
-            this.btnSave.ImageBackGround_Push = res.GetResouceImage("btn_m17._d");
+            this.btnSave.ImageBackGround_Focus = res.GetResouceImage("btn_m17_r");
+            this.btnSave.ImageBackGround_Push = res.GetResouceImage("btn_m17_d");
             this.btnSave.ImageBackGround_Disable = res.GetResouceImage("btn_m17_g");
 
             this.btnCancel.ImageBackGround_Normal = res.GetResouceImage("btn_m03");
