@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CommonControl;
 using CommonSource;
@@ -134,6 +135,12 @@ namespace VoiceWriting.Tests
 				Assert.Equal("00:30:05", time.CounterText);
 				// 上限（1 時間）を超える時は全体が直前の値に戻る
 				enter(hh, "2");
+				Assert.Equal("00:30:05", time.CounterText);
+				// 数字を消した欄をもう一度クリックしても落ちず、離れると直前の値に戻る
+				ss.Text = "";
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ss, new object[] { EventArgs.Empty });
+				mm.Focus();
+				TestUi.Pump(50);
 				Assert.Equal("00:30:05", time.CounterText);
 			}
 		}

@@ -67,7 +67,7 @@ namespace VoiceWriting.Tests
 		[Fact]
 		public void PlayRangeValuesAreSavedAndAnOutOfRangeValueReverts()
 		{
-			string reduction = null;
+			string reduction = null, minimum = null;
 			FrmPlayRangeSettings dlg = new FrmPlayRangeSettings();
 			dlg.SetFontName("IPAGothic");
 			TestUi.OnNextDialog(f =>
@@ -75,6 +75,11 @@ namespace VoiceWriting.Tests
 				Click(f, "btnDefault");
 				TextBox exp = Find<TextBox>(f, "txtExpansion");
 				TextBox red = Find<TextBox>(f, "txtReduction");
+				// 拡大率の下限 100.1% は受け付ける
+				exp.Focus();
+				exp.Text = "100.1";
+				red.Focus();
+				minimum = exp.Text;
 				exp.Focus();
 				exp.Text = "300";
 				red.Focus();
@@ -86,6 +91,7 @@ namespace VoiceWriting.Tests
 				Click(f, "btnApply");
 			});
 			dlg.ShowDialog();
+			Assert.Equal("100.1", minimum);
 			Assert.Equal("50.0", reduction);
 			Assert.Equal("3000", Reg.RegistryRead(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, "Expansion"));
 			Assert.Equal("500", Reg.RegistryRead(RegistryManager.Category.PlayRangeSettings, RegistryManager.Kind.Setting, "Reduction"));

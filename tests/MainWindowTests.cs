@@ -277,6 +277,18 @@ namespace VoiceWriting.Tests
 			Click("FileCutToolStripMenuItem");
 			Call("MainWindow_KeyDown", w, new KeyEventArgs(Keys.Escape));
 			Assert.False(Get<ToolStripMenuItem>("FilePasteToolStripMenuItem").Enabled);
+
+			// 右クリックでメニューを開いた後、空き所の左クリックではメニューは開かない
+			ContextMenuStrip menu = Get<ContextMenuStrip>("FileListContextMenuStrip");
+			foreach (MouseButtons button in new[] { MouseButtons.Right, MouseButtons.Left })
+			{
+				MouseEventArgs at = new MouseEventArgs(button, 1, 5, List.ClientSize.Height - 5, 0);
+				Call("FileListView_MouseDown", List, at);
+				Call("FileListView_MouseUp", List, at);
+				TestUi.Pump(50);
+				Assert.Equal(button == MouseButtons.Right, menu.Visible);
+				menu.Close();
+			}
 		}
 
 		[Fact]
@@ -287,6 +299,14 @@ namespace VoiceWriting.Tests
 			Click("FolderCopyToolStripMenuItem");
 			ShowFolder(fx.Empty);
 			Click("FolderPasteToolStripMenuItem");
+			Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
+			Click("ResetMenuItem");
+			Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
+			// 編集メニューの貼り付けも元に戻せる
+			ShowFolder(fx.Music);
+			Click("CopyMenuItem");
+			ShowFolder(fx.Empty);
+			Click("PutMenuItem");
 			Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
 			Click("ResetMenuItem");
 			Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
@@ -336,20 +356,24 @@ namespace VoiceWriting.Tests
 		public void RenameRefusesIllegalCharactersAndAsksBeforeChangingExtension()
 		{
 			ShowFolder(fx.Music);
-			Select("a.wav");
-			List.FocusedItem = List.Items[0];
-			string caption = NextDialogCaption(() => Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(0, "x?.wav")));
+			// 複数選択中でも、名前を変えるのは編集した項目（選択の先頭）のファイル
+			Select("a.wav", "b.wav");
+			ListViewItem edited = List.SelectedItems[0];
+			string name = Path.Combine(fx.Music, edited.Text), other = Path.Combine(fx.Music, List.SelectedItems[1].Text);
+			List.FocusedItem = edited;
+			string caption = NextDialogCaption(() => Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(edited.Index, "x?.wav")));
 			Assert.NotNull(caption);
-			Assert.True(File.Exists(Path.Combine(fx.Music, "a.wav")));
+			Assert.True(File.Exists(name));
 
-			caption = NextDialogCaption(() => Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(0, "a.txt")), DialogResult.No);
+			caption = NextDialogCaption(() => Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(edited.Index, "a.txt")), DialogResult.No);
 			Assert.NotNull(caption);
-			Assert.True(File.Exists(Path.Combine(fx.Music, "a.wav")));
+			Assert.True(File.Exists(name));
 
-			Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(0, "z.wav"));
+			Call("FileListView_AfterLabelEdit", List, new LabelEditEventArgs(edited.Index, "z.wav"));
 			Assert.True(File.Exists(Path.Combine(fx.Music, "z.wav")));
+			Assert.True(File.Exists(other));
 			Click("ResetMenuItem");
-			Assert.True(File.Exists(Path.Combine(fx.Music, "a.wav")));
+			Assert.True(File.Exists(name));
 		}
 
 		[Fact]
@@ -747,6 +771,13 @@ namespace VoiceWriting.Tests
 			Click("NewCleateIimageButton");
 			Assert.Equal(0, view.MemoAreaTextLength);
 			ScribeViewTests.AnswerFileDialog(path, null);
+			Click("OpenIimageButton");
+			Assert.Equal(8, view.MemoAreaTextLength);
+			// 拡張子が大文字でも書き起こしファイルとして開く
+			string upper = Path.Combine(fx.Root, "UPPER.VMT");
+			File.Copy(path, upper, true);
+			Click("NewCleateIimageButton");
+			ScribeViewTests.AnswerFileDialog(upper, null);
 			Click("OpenIimageButton");
 			Assert.Equal(8, view.MemoAreaTextLength);
 
