@@ -3,7 +3,7 @@
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 # the Windows fonts the forms name resolve to an installed font of the same metrics
-export FONTCONFIG_FILE="$PWD/005_VoiceWriting/fonts.conf"
+export FONTCONFIG_FILE="$PWD/VoiceWriting/fonts.conf"
 # the browser stand-in (IExplore.exe) and the other stand-in programs
 export PATH="$PWD/stubs/bin:$PATH"
 # HKLM settings: Mono keeps them in files; a user who is not root keeps them in a folder of his own
@@ -12,7 +12,7 @@ if [ "$(id -u)" != 0 ] && [ -z "$MONO_REGISTRY_PATH" ]; then
 fi
 # the music folder the program opens first, and the installer's settings that are still absent
 mkdir -p "$HOME/Music"
-grep -v '^#' 005_VoiceWriting/settings.seed | csharp -r:bin/CommonSource.dll -e '
+grep -v '^#' VoiceWriting/settings.seed | csharp -r:bin/CommonSource.dll -e '
   var r = CommonSource.RegistryManager.GetInstance();
   string line;
   while ((line = System.Console.ReadLine()) != null) {

@@ -6,7 +6,7 @@ dotnet build VoiceWriting.slnx -nologo -v q
 export MONO_REGISTRY_PATH=$(mktemp -d)
 export MONO_IOMAP=all
 # the Windows fonts the forms name resolve to an installed font of the same metrics
-export FONTCONFIG_FILE="$PWD/005_VoiceWriting/fonts.conf"
+export FONTCONFIG_FILE="$PWD/VoiceWriting/fonts.conf"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd bin
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow "$@" | tee "$MONO_REGISTRY_PATH/test.log"
