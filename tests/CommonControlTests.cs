@@ -10,7 +10,7 @@ using Xunit;
 namespace VoiceWriting.Tests
 {
 	/// <summary>
-	/// 書き起こしエディタ（003 ScribeView）の新規作成・保存・読込
+	/// 書き起こしエディタ（CommonControl の ScribeView）の新規作成・保存・読込
 	/// </summary>
 	public class ScribeViewTests
 	{

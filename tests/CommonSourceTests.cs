@@ -5,7 +5,7 @@ using Xunit;
 namespace VoiceWriting.Tests
 {
 	/// <summary>
-	/// カウンター表示とスライダー位置の変換（004 VoiceSoundUtil）
+	/// カウンター表示とスライダー位置の変換（CommonSource の VoiceSoundUtil）
 	/// </summary>
 	public class VoiceSoundUtilTests
 	{

@@ -70,7 +70,7 @@ namespace VoiceWriting.Tests
 	}
 
 	/// <summary>
-	/// メイン画面の仕事（JOBS.md 1-24, 34, 35）をユーザーと同じ操作で行う
+	/// メイン画面の操作をユーザーと同じ手順で行う
 	/// </summary>
 	public class MainWindowTests : IClassFixture<MainWindowFixture>
 	{

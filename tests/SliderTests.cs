@@ -10,7 +10,7 @@ using Xunit;
 namespace VoiceWriting.Tests
 {
 	/// <summary>
-	/// タイムスライダー（002 AxVSTimeSliderEx、MainWindow と同じ設定）
+	/// タイムスライダー（AxVSTimeSliderExLib の AxVSTimeSliderEx、MainWindow と同じ設定）
 	/// </summary>
 	public class SliderTests : IDisposable
 	{
