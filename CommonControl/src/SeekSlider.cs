@@ -277,7 +277,7 @@ namespace CommonControl
             bool isPictureBoxThumb = true;
             if (e.Button == MouseButtons.Left)
             {
-                int unused;
+                int thumbX;
                 long newSeekValue;
                 Point thumbPointFromClient;
                 // Position is in this control's client coordinates; when the event comes from the
@@ -298,7 +298,7 @@ namespace CommonControl
                 if (position <= pictureBoxThumbHalfWidth)
                 {
                     // つまみの左印です。
-                    unused = 0;
+                    thumbX = 0;
                     // 最小値です。
                     newSeekValue = Minimum;
                 }
@@ -310,18 +310,18 @@ namespace CommonControl
                     if (position >= controlWidthMinusThumbWidth)
                     {
                         //つまみの右端です。
-                        unused = Size.Width - pictureBoxThumb.Size.Width;
+                        thumbX = Size.Width - pictureBoxThumb.Size.Width;
                         //最大値です。
                         newSeekValue = Maximum;
                     }
                     else
                     {
                         //つまみの左印の位置です。
-                        unused = position - pictureBoxThumbHalfWidth;
+                        thumbX = position - pictureBoxThumbHalfWidth;
                         // Maps the thumb's left x over the travel range (client width minus thumb
                         // width) onto Minimum..Maximum. Example: width 120, thumb 12, range 0..10,
                         // click at x = 60 gives left x 54, 10 * 54 / 108 = 5.
-                        double newThumbValue = Convert.ToDouble(Maximum - Minimum) * unused;
+                        double newThumbValue = Convert.ToDouble(Maximum - Minimum) * thumbX;
                         newSeekValue = Convert.ToInt64(newThumbValue / Convert.ToDouble(ClientRectangle.Width - pictureBoxThumb.Size.Width) + Minimum);
                         // つまみの位置を値に合わせて調整します。
                         if (UseTick)
@@ -330,16 +330,16 @@ namespace CommonControl
                             // rounded value, so it jumps between tick positions instead of
                             // following the pointer. Example: width 120, thumb 12, range 0..10,
                             // value 5 gives 108 / 10 * 5 = 54.
-                            unused = (int)(((Size.Width - pictureBoxThumb.Size.Width) / (Single)(Maximum - Minimum) * (newSeekValue - Minimum)));
+                            thumbX = (int)(((Size.Width - pictureBoxThumb.Size.Width) / (Single)(Maximum - Minimum) * (newSeekValue - Minimum)));
                             // Rounding can reach the ends, so the ends are pinned to the same
                             // pixels the edge branches use.
                             if (Maximum <= newSeekValue)
                             {
-                                unused = Size.Width - pictureBoxThumb.Size.Width;
+                                thumbX = Size.Width - pictureBoxThumb.Size.Width;
                             }
                             else if (newSeekValue <= Minimum)
                             {
-                                unused = 0;
+                                thumbX = 0;
                             }
                         }
                     }
@@ -348,7 +348,7 @@ namespace CommonControl
                 // the thumb is left on the track.
                 Rectangle bounds = pictureBoxThumb.Bounds;
                 Invalidate(bounds);
-                pictureBoxThumb.SetBounds(unused, 0, 0, 0, BoundsSpecified.X);
+                pictureBoxThumb.SetBounds(thumbX, 0, 0, 0, BoundsSpecified.X);
                 pictureBoxThumb.Image = imageListThumb.Images[1];
                 Update();
                 // SetValue(value, true) is called directly, so user clicks and drags

@@ -70,8 +70,8 @@ public class SplitView : SplitContainer
         // The grip is drawn at SplitterDistance horizontally and at half the height
         // vertically. For example, height 100 gives y 50.
         int height = this.Bounds.Height;
-        int num = height / 2;
-        e.Graphics.DrawImage(this.imgList.Images[0], this.SplitterDistance, num);
+        int gripY = height / 2;
+        e.Graphics.DrawImage(this.imgList.Images[0], this.SplitterDistance, gripY);
     }
 
     protected override bool ShowFocusCues => false;

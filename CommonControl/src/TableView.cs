@@ -46,18 +46,18 @@ public class TableView : TableLayoutPanel
         Rectangle bounds = this.picBar.Bounds;
         // Centers the grip inside the bar. For example, a bar 10 wide with an image 6 wide gives x
         // 2.
-        int num1 = (bounds.Width - this.imgList.Images[0].Width) / 2;
+        int offsetX = (bounds.Width - this.imgList.Images[0].Width) / 2;
         Point location = this.picBar.Location;
         bounds = this.picBar.Bounds;
-        int num2 = (bounds.Height - this.imgList.Images[0].Height) / 2;
-        int y = location.Y + num2;
+        int offsetY = (bounds.Height - this.imgList.Images[0].Height) / 2;
+        int y = location.Y + offsetY;
         // Draws on a new Graphics outside the bar's own Paint. The table's Paint and CellPaint
         // call this to put the grip back over the bar.
         Graphics graphics = this.picBar.CreateGraphics();
         if (this._isOpen)
-            graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop"), num1, y);
+            graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop"), offsetX, y);
         else
-            graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop_o"), num1, y);
+            graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop_o"), offsetX, y);
     }
 
     private void InitializeComponent()
@@ -126,15 +126,15 @@ public class TableView : TableLayoutPanel
         // had the same size.
         System.Drawing.Image image = (System.Drawing.Image) this.m_Resources.GetObject("bartop");
         Rectangle bounds = this.picBar.Bounds;
-        int num1 = (bounds.Width - image.Width) / 2;
+        int offsetX = (bounds.Width - image.Width) / 2;
         Point location = this.picBar.Location;
         bounds = this.picBar.Bounds;
-        int num2 = (bounds.Height - image.Height) / 2;
-        int y = location.Y + num2;
+        int offsetY = (bounds.Height - image.Height) / 2;
+        int y = location.Y + offsetY;
         if (this._isOpen)
-            e.Graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop"), num1, y);
+            e.Graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop"), offsetX, y);
         else
-            e.Graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop_o"), num1, y);
+            e.Graphics.DrawImage((System.Drawing.Image) this.m_Resources.GetObject("bartop_o"), offsetX, y);
     }
 
     private void TableView_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
