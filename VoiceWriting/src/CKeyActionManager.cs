@@ -1160,15 +1160,15 @@ public class CKeyActionManager : IDisposable
         // The stored key list is comma-separated and positional: the entry at index i is the key
         // for KeyAction value i. For example "Z,Space,X" makes Z raise Prev, Space raise Play and
         // X raise Next. Reordering the KeyAction enum or the stored list shifts every assignment.
-        string[] action = m_strKey.Split(',');
+        string[] storedKeys = m_strKey.Split(',');
 
-        for (int i = 0; i < action.Length; i++)
+        for (int i = 0; i < storedKeys.Length; i++)
         {
             // A stored entry is a Keys name, such as "Control+Space" or "D1", not the display
             // text from GetKeyToString such as "Ctrl+Space" or "1". It is compared as a Keys
             // value, since names sharing a value ("PageUp"/"Prior") may be written either way.
             Keys stored;
-            if (Enum.TryParse(action[i].Replace('+', ','), out stored) && stored == e.KeyData)
+            if (Enum.TryParse(storedKeys[i].Replace('+', ','), out stored) && stored == e.KeyData)
             {
                 if (i != -1)
                 {

@@ -36,7 +36,7 @@ namespace VoiceWriting
         /// </summary>
         public FrmTemporarySettings()
         {
-            bool flag = false;
+            bool succeeded = false;
             try
             {
                 this.InitializeComponent();
@@ -52,11 +52,11 @@ namespace VoiceWriting
                 {
                     this.setDefaultSetting();
                 }
-                flag = true;
+                succeeded = true;
             }
             finally
             {
-                if (!flag)
+                if (!succeeded)
                 {
                     base.Dispose(true);
                 }
@@ -89,40 +89,40 @@ namespace VoiceWriting
             DriveInfo info = null;
             Exception exception = null;
             RegistryManager manager = RegistryManager.GetInstance();
-            string rootPath = string.Empty;
+            string tempPath = string.Empty;
             // A missing registry value returns false right away and does not write the default,
             // unlike an empty value.
-            object obj2 = manager.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_TEMPSETTING_TEMPPATH);
-            if (obj2 != null)
+            object regValue = manager.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, RegistryManager.REG_NAME_TEMPSETTING_TEMPPATH);
+            if (regValue != null)
             {
-                rootPath = obj2.ToString();
-                if (string.IsNullOrEmpty(rootPath))
+                tempPath = regValue.ToString();
+                if (string.IsNullOrEmpty(tempPath))
                 {
                     SaveDefaultSetting();
-                    rootPath = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
+                    tempPath = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
                 }
-                if (Directory.Exists(rootPath))
+                if (Directory.Exists(tempPath))
                 {
                     // A folder on the same drive letter as the default path is accepted without
                     // checking free space; the comparison is case-sensitive, so "c:" and "C:"
                     // count as different drives.
-                    if (string.Equals(rootPath.Substring(0, 1), RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH.Substring(0, 1)))
+                    if (string.Equals(tempPath.Substring(0, 1), RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH.Substring(0, 1)))
                     {
                         return true;
                     }
-                    string str2 = Path.GetPathRoot(rootPath);
+                    string driveRoot = Path.GetPathRoot(tempPath);
                     try
                     {
-                        info = new DriveInfo(str2);
+                        info = new DriveInfo(driveRoot);
                         if (info.TotalFreeSpace <= MIN_FREE_DISK_SPACE)
                         {
                             return false;
                         }
                         return true;
                     }
-                    catch (Exception exception2)
+                    catch (Exception ex)
                     {
-                        exception = exception2;
+                        exception = ex;
                         Debug.WriteLine("!!!Error FrmTemporarySettings::HasEnoughFreeSpace() e->Message=" + exception.Message);
                     }
                 }
@@ -161,54 +161,54 @@ namespace VoiceWriting
 
         private void setCurrentSetting()
         {
-            string str = null;
+            string tempPath = null;
             try
             {
                 // A missing value makes ToString throw on null, so the catch also covers the first
                 // run and falls back to the user TEMP variable.
-                str = this.m_RegMgr.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, REG_KEY_TEMPFULLPATH).ToString();
+                tempPath = this.m_RegMgr.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, REG_KEY_TEMPFULLPATH).ToString();
             }
             catch (Exception)
             {
-                str = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
+                tempPath = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
             }
-            this.txtTempPath.Text = str;
+            this.txtTempPath.Text = tempPath;
         }
 
         private void setDefaultSetting()
         {
-            string str = null;
+            string defaultPath = null;
             try
             {
-                str = this.m_RegMgr.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH).ToString();
+                defaultPath = this.m_RegMgr.RegistryRead(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH).ToString();
             }
             catch (Exception)
             {
-                str = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
+                defaultPath = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
             }
-            this.txtTempPath.Text = str;
+            this.txtTempPath.Text = defaultPath;
         }
 
         private void saveSettings()
         {
-            string str = this.txtTempPath.Text;
-            this.m_RegMgr.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, REG_KEY_TEMPFULLPATH, str);
+            string tempPath = this.txtTempPath.Text;
+            this.m_RegMgr.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Setting, REG_KEY_TEMPFULLPATH, tempPath);
         }
 
         private void setDefaultPath()
         {
-            string environmentVariable = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
-            this.m_RegMgr.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH, environmentVariable);
+            string defaultPath = RegistryManager.DEFAULT_TEMPSETTING_TEMPPATH;
+            this.m_RegMgr.RegistryWrite(RegistryManager.Category.TemporarySettings, RegistryManager.Kind.Default, REG_KEY_TEMPFULLPATH, defaultPath);
         }
 
         private bool IsErrorDrive(string dirPath)
         {
             string errType = null;
-            bool flag = false;
-            bool flag2 = false;
-            string text = "フォルダ（ドライブ）の選択確認";
-            string text2 = "指定されたフォルダ（ドライブ）は、";
-            string str3 = "ため設定できません。別のフォルダ（ドライブ）を設定してください。";
+            bool isInvalidRoot = false;
+            bool isError = false;
+            string caption = "フォルダ（ドライブ）の選択確認";
+            string messageHead = "指定されたフォルダ（ドライブ）は、";
+            string messageTail = "ため設定できません。別のフォルダ（ドライブ）を設定してください。";
             string rootPath = Path.GetPathRoot(dirPath);
             DriveInfo info = null;
             try
@@ -217,8 +217,8 @@ namespace VoiceWriting
             }
             catch (Exception)
             {
-                flag = true;
-                return flag;
+                isInvalidRoot = true;
+                return isInvalidRoot;
             }
             // The checks run in this order and only the first failure is reported. The free-space
             // test runs last and is skipped for drives that are not ready, so an empty removable
@@ -226,34 +226,34 @@ namespace VoiceWriting
             if (info.DriveType == DriveType.CDRom)
             {
                 errType = "光ディスクドライブのフォルダ（ドライブ）の";
-                flag2 = true;
+                isError = true;
             }
             else if (info.DriveType == DriveType.Network)
             {
                 errType = "ネットワークドライブのフォルダ（ドライブ）の";
-                flag2 = true;
+                isError = true;
             }
             else if (this.IsFDDrive(rootPath))
             {
                 errType = "フロッピーディスクドライブのフォルダ（ドライブ）の";
-                flag2 = true;
+                isError = true;
             }
             else if (!CommonFunctions.IsAvailableDirectory(dirPath))
             {
                 // "\n\r" here is newline followed by carriage return; the text is shown as given.
                 errType = "利用できません。\n\r" + dirPath + "\n\r見つからないか、書き込み権限がない可能性がある";
-                flag2 = true;
+                isError = true;
             }
             else if (info.IsReady && (info.TotalFreeSpace < 0x6400000L))
             {
                 errType = "空き容量が不足している";
-                flag2 = true;
+                isError = true;
             }
-            if (flag2)
+            if (isError)
             {
-                MessageBox.Show(text2 + errType + str3, text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(messageHead + errType + messageTail, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            return flag2;
+            return isError;
         }
 
         /// <summary>
@@ -263,20 +263,20 @@ namespace VoiceWriting
         /// </summary>
         private bool IsFDDrive(string strDrive)
         {
-            bool flag = true;
+            bool isFloppy = true;
             try
             {
-                ManagementObject obj2 = new ManagementObject {
+                ManagementObject disk = new ManagementObject {
                     Path = new ManagementPath("Win32_LogicalDisk='" + strDrive + "'")
                 };
-                flag = obj2.Properties["Description"].Value.ToString().Substring(0, 5) == "3 1/2";
+                isFloppy = disk.Properties["Description"].Value.ToString().Substring(0, 5) == "3 1/2";
             }
             catch (Exception exception)
             {
                 Debug.WriteLine("!!!Error FrmTemporarySettings::IsFDDrive e->Message=" + exception.Message);
-                flag = false;
+                isFloppy = false;
             }
-            return flag;
+            return isFloppy;
         }
 
         private void InitializeComponent()
@@ -394,7 +394,7 @@ namespace VoiceWriting
         {
             while (true)
             {
-                FolderBrowserDialog dialog2 = new FolderBrowserDialog {
+                FolderBrowserDialog dialog = new FolderBrowserDialog {
                     Description = "一時領域に設定するフォルダを選択してください",
                     RootFolder = System.Environment.SpecialFolder.MyComputer
                 };
@@ -402,17 +402,17 @@ namespace VoiceWriting
                 // including after a rejected choice.
                 if (!string.IsNullOrEmpty(this.txtTempPath.Text))
                 {
-                    dialog2.SelectedPath = this.txtTempPath.Text;
+                    dialog.SelectedPath = this.txtTempPath.Text;
                 }
-                if (DialogResult.OK == dialog2.ShowDialog())
+                if (DialogResult.OK == dialog.ShowDialog())
                 {
                     // A rejected folder reopens the browser so the user must pick again or cancel;
                     // Cancel leaves the text box unchanged.
-                    if (this.IsErrorDrive(dialog2.SelectedPath))
+                    if (this.IsErrorDrive(dialog.SelectedPath))
                     {
                         continue;
                     }
-                    this.txtTempPath.Text = dialog2.SelectedPath;
+                    this.txtTempPath.Text = dialog.SelectedPath;
                 }
                 break;
             }
@@ -431,7 +431,7 @@ namespace VoiceWriting
                 this.saveSettings();
                 // Subscribers receive this window ID on every successful OK, even if the path did
                 // not change.
-                ChangeSettingEventArgs e2 = new ChangeSettingEventArgs {
+                ChangeSettingEventArgs settingArgs = new ChangeSettingEventArgs {
                     SettingWindow = ChangeSettingEventArgs.SettingWindowID.PlayRangeSetting
                 };
                 // Copying the delegate first keeps a handler removed on another thread from
@@ -439,7 +439,7 @@ namespace VoiceWriting
                 ChangeSettingDelegate handler = this.OnChangeSettingEvent;
                 if (handler != null)
                 {
-                    handler(e2);
+                    handler(settingArgs);
                 }
                 base.Close();
             }

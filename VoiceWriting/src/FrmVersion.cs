@@ -54,7 +54,7 @@ namespace VoiceWriting
         {
             // Stays false until every setup step has run, so the finally block can tell whether
             // the constructor failed part way.
-            bool flag = false;
+            bool succeeded = false;
             try
             {
                 this.InitializeComponent();
@@ -68,11 +68,11 @@ namespace VoiceWriting
                 // with no check for empty values.
                 this.setUserData();
                 this.setCurrentSetting();
-                flag = true;
+                succeeded = true;
             }
             finally
             {
-                if (!flag)
+                if (!succeeded)
                 {
                     // Releases a half-built form when a setup step throws; the exception still
                     // propagates to the caller.

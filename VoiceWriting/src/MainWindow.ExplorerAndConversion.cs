@@ -17,10 +17,10 @@ namespace VoiceWriting {
         /// nothing else runs.
         /// </summary>
         private void ExpandExplorerTreeNode(TreeNode node) {
-            string text = this.getFilePath(node);
-            string[] array = new string[0];
+            string folderPath = this.getFilePath(node);
+            string[] directories = new string[0];
             try {
-                array = Directory.GetDirectories(text);
+                directories = Directory.GetDirectories(folderPath);
             } catch (Exception ex) {
                 Debug.WriteLine(ex.Message);
                 node.Nodes.Clear();
@@ -32,17 +32,17 @@ namespace VoiceWriting {
             foreach (TreeNode item in node.Nodes) {
                 list.Add(item);
             }
-            foreach (TreeNode node2 in list) {
+            foreach (TreeNode child in list) {
                 bool found = false;
-                for (int i = 0; i < array.Length; i++) {
-                    string directory = array[i];
-                    if (this.getFilePath(node2) == directory) {
+                for (int i = 0; i < directories.Length; i++) {
+                    string directory = directories[i];
+                    if (this.getFilePath(child) == directory) {
                         found = true;
                         break;
                     }
                 }
                 if (!found) {
-                    node2.Remove();
+                    child.Remove();
                 }
             }
             // This cast assumes every remaining child is tagged with a DirectoryInfo; a node with
@@ -52,29 +52,28 @@ namespace VoiceWriting {
                 DirectoryInfo directoryInfo = treeNode.Tag as DirectoryInfo;
                 treeNode.Text = directoryInfo.Name;
             }
-            string[] array2 = array;
-            for (int j = 0; j < array2.Length; j++) {
-                string text2 = array2[j];
+            for (int j = 0; j < directories.Length; j++) {
+                string subfolderPath = directories[j];
                 // Index 3 matches a path of the form "X:\System Volume Information" directly under
                 // a drive root, so only that root-level folder is skipped; the same name deeper in
                 // the tree is still shown.
-                if (3 != text2.IndexOf("System Volume Information")) {
-                    bool flag = false;
-                    foreach (TreeNode node3 in node.Nodes) {
-                        if (this.getFilePath(node3) == text2) {
-                            flag = true;
+                if (3 != subfolderPath.IndexOf("System Volume Information")) {
+                    bool exists = false;
+                    foreach (TreeNode existingNode in node.Nodes) {
+                        if (this.getFilePath(existingNode) == subfolderPath) {
+                            exists = true;
                             break;
                         }
                     }
-                    if (!flag) {
-                        // GetDirectories returns full paths, so Path.Combine yields text2
+                    if (!exists) {
+                        // GetDirectories returns full paths, so Path.Combine yields subfolderPath
                         // unchanged; the result is the subfolder's full path.
-                        this.appendDirectoryNode(node.Nodes, Path.Combine(text, text2));
+                        this.appendDirectoryNode(node.Nodes, Path.Combine(folderPath, subfolderPath));
                     }
                 }
             }
-            foreach (TreeNode node4 in node.Nodes) {
-                this.RefreshExplorerTreeNode(node4);
+            foreach (TreeNode childNode in node.Nodes) {
+                this.RefreshExplorerTreeNode(childNode);
             }
         }
 
@@ -84,18 +83,18 @@ namespace VoiceWriting {
         /// marker is shown.
         /// </summary>
         private TreeNode appendDriveNode(TreeNodeCollection nodes, DriveInfo driveInfo) {
-            string text = driveInfo.Name;
-            int num = text.IndexOf('\\');
-            if (0 < num) {
-                text = text.Substring(0, num);
+            string driveLabel = driveInfo.Name;
+            int separatorIndex = driveLabel.IndexOf('\\');
+            if (0 < separatorIndex) {
+                driveLabel = driveLabel.Substring(0, separatorIndex);
             }
             TreeNode treeNode = new TreeNode();
             // The node is added to the collection before SetNodeInfo runs, so that call sees a
             // node that already has a parent.
             nodes.Add(treeNode);
             treeNode.Tag = driveInfo;
-            treeNode.Text = text;
-            this.SetNodeInfo(treeNode, text);
+            treeNode.Text = driveLabel;
+            this.SetNodeInfo(treeNode, driveLabel);
             if (driveInfo.IsReady) {
                 try {
                     string[] directories = Directory.GetDirectories(driveInfo.Name);
@@ -124,22 +123,22 @@ namespace VoiceWriting {
                     return result;
                 }
             }
-            TreeNode treeNode2 = new TreeNode();
-            treeNode2.Tag = dirInfo;
-            treeNode2.Text = dirInfo.Name;
+            TreeNode newNode = new TreeNode();
+            newNode.Tag = dirInfo;
+            newNode.Text = dirInfo.Name;
             try {
                 string[] directories = Directory.GetDirectories(dirInfo.FullName);
                 if (0 < directories.Length) {
-                    treeNode2.Nodes.Add(new TreeNode());
+                    newNode.Nodes.Add(new TreeNode());
                 }
                 // The add happens inside the try, so an unreadable folder leaves no entry in the
                 // tree.
-                nodes.Add(treeNode2);
-                this.SetNodeInfo(treeNode2, dirInfo.FullName);
+                nodes.Add(newNode);
+                this.SetNodeInfo(newNode, dirInfo.FullName);
             } catch (Exception ex) {
                 Debug.WriteLine(ex.Message);
             }
-            result = treeNode2;
+            result = newNode;
             return result;
         }
 
@@ -155,11 +154,11 @@ namespace VoiceWriting {
         private void SetFileList(string strPath) {
             ArrayList arrayList = new ArrayList();
             arrayList.Clear();
-            int num = strPath.LastIndexOf(Path.DirectorySeparatorChar);
+            int lastSeparatorIndex = strPath.LastIndexOf(Path.DirectorySeparatorChar);
             int length = strPath.Length;
             // A trailing separator is added when the path does not end in one, e.g. "C:\rec"
             // becomes "C:\rec\".
-            if (num != length - 1) {
+            if (lastSeparatorIndex != length - 1) {
                 strPath += Path.DirectorySeparatorChar;
             }
             try {
@@ -184,22 +183,22 @@ namespace VoiceWriting {
         [return: MarshalAs(UnmanagedType.U1)]
         private bool GetNewFolderName(string strPath, ref string strDisplayName) {
             CommonSource.AppResources instance = CommonSource.AppResources.GetInstance();
-            string text = strPath + "\\" + instance.GetResouceString("ID_NEW_FOLDER");
-            string text2;
-            if (!Directory.Exists(text)) {
-                text2 = text;
-                strDisplayName = text2;
+            string basePath = strPath + "\\" + instance.GetResouceString("ID_NEW_FOLDER");
+            string candidatePath;
+            if (!Directory.Exists(basePath)) {
+                candidatePath = basePath;
+                strDisplayName = candidatePath;
                 return true;
             }
-            int num = 1;
-            text2 = text + "(" + 1 + ")";
-            if (Directory.Exists(text2)) {
+            int suffix = 1;
+            candidatePath = basePath + "(" + 1 + ")";
+            if (Directory.Exists(candidatePath)) {
                 do {
-                    num++;
-                    text2 = text + "(" + num + ")";
-                } while (Directory.Exists(text2));
+                    suffix++;
+                    candidatePath = basePath + "(" + suffix + ")";
+                } while (Directory.Exists(candidatePath));
             }
-            strDisplayName = text2;
+            strDisplayName = candidatePath;
             return true;
         }
 
@@ -211,19 +210,19 @@ namespace VoiceWriting {
                 folderTreeView.BeginUpdate();
                 TreeNodeCollection nodes = folderTreeView.Nodes;
                 TreeNode treeNode = null;
-                string[] array = path.Split(new char[] { '\\', Path.DirectorySeparatorChar });
+                string[] segments = path.Split(new char[] { '\\', Path.DirectorySeparatorChar });
                 // Mono: a path from the root "/" starts at the root node "/".
                 if (path.StartsWith("/")) {
-                    array[0] = "/";
+                    segments[0] = "/";
                 }
-                for (int i = 0; i < array.Length; i++) {
-                    string text = array[i];
+                for (int i = 0; i < segments.Length; i++) {
+                    string segment = segments[i];
                     // Empty segments, from a leading, doubled or trailing backslash, are skipped.
-                    if (text.Length != 0) {
+                    if (segment.Length != 0) {
                         treeNode = null;
-                        foreach (TreeNode treeNode2 in nodes) {
-                            if (treeNode2.Text == text) {
-                                treeNode = treeNode2;
+                        foreach (TreeNode child in nodes) {
+                            if (child.Text == segment) {
+                                treeNode = child;
                                 break;
                             }
                         }
@@ -286,7 +285,7 @@ namespace VoiceWriting {
         private string GetItemString(int nItem, PlayVoiceSound sound, WaveFile wavFile) {
             string result = String.Empty;
             FileInfo fileInfo = null;
-            bool flag = false;
+            bool isCurrentFile = false;
             try {
                 // sound.FileName is read before the null check below, so a null sound ends in the
                 // catch and returns an empty string, not null.
@@ -297,10 +296,10 @@ namespace VoiceWriting {
             }
             if (sound == null)
                 return null;
-            // flag marks the row of the file currently loaded in the player; only that row gets a
+            // isCurrentFile marks the row of the file currently loaded in the player; only that row gets a
             // play status in column 208.
             if (sound.FileName.CompareTo(this.m_strPlayFilePath) == 0) {
-                flag = true;
+                isCurrentFile = true;
             }
             switch (nItem) {
                 case 200:
@@ -311,8 +310,8 @@ namespace VoiceWriting {
                     this.m_TotalSize += length;
                     // Sizes are shown in whole KB using integer division, e.g. 1,500,000 bytes
                     // gives "1,464 KB"; files under 1024 bytes show "0 KB".
-                    long num2 = length / 1024L;
-                    result = num2.ToString("#,##0") + " KB";
+                    long sizeKB = length / 1024L;
+                    result = sizeKB.ToString("#,##0") + " KB";
                     break;
                 case 202:
                     // Adds the length in whole seconds, truncated, e.g. 1,000,000 samples at
@@ -332,8 +331,8 @@ namespace VoiceWriting {
                     long bitsPerSec = sound.BitsPerSec;
                     // Bitrate is shown in kilobits with integer division, e.g. 128,000 bits per
                     // second gives "128 Kbps".
-                    long num3 = bitsPerSec / 1000L;
-                    result = num3.ToString("#,##0") + " Kbps";
+                    long bitrateKbps = bitsPerSec / 1000L;
+                    result = bitrateKbps.ToString("#,##0") + " Kbps";
                     break;
                 case 205:
                     long samplesPerSec = sound.SamplesPerSec;
@@ -360,7 +359,7 @@ namespace VoiceWriting {
                     }
                     break;
                 case 208:
-                    if (flag) {
+                    if (isCurrentFile) {
                         VoicePlayer.PlayStatus status = this._player.Status;
                         if (status == VoicePlayer.PlayStatus.Play) {
                             result = "再生中";
@@ -401,22 +400,22 @@ namespace VoiceWriting {
         /// non-numeric entry makes int.Parse throw out of this method.
         /// </summary>
         private void SetListColumn() {
-            string text = null;
+            string columnSetting = null;
             try {
-                text = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.DisplaySettings, CommonSource.RegistryManager.Kind.Setting, VoiceWriting.MainWindow.REG_KEY_CHECKDISPLAY).ToString();
+                columnSetting = m_RegMgr.RegistryRead(CommonSource.RegistryManager.Category.DisplaySettings, CommonSource.RegistryManager.Kind.Setting, VoiceWriting.MainWindow.REG_KEY_CHECKDISPLAY).ToString();
             } catch (Exception) {
-                text = "200,201,202,203,204,205,206";
+                columnSetting = "200,201,202,203,204,205,206";
             }
             this.FileListView.Clear();
-            string[] array = text.Split(new char[] { ',' });
-            for (int i = 0; i < array.Length; i++) {
-                int num = int.Parse(array[i]);
+            string[] columnCodes = columnSetting.Split(new char[] { ',' });
+            for (int i = 0; i < columnCodes.Length; i++) {
+                int columnCode = int.Parse(columnCodes[i]);
                 ColumnHeader columnHeader = new ColumnHeader();
-                columnHeader.Text = this.GetColumnString(num);
+                columnHeader.Text = this.GetColumnString(columnCode);
                 // Each column's code is stored in Tag so that SetPlayFileStatus can find the
                 // status column (208) wherever it sits.
-                columnHeader.Tag = num;
-                columnHeader.Width = this.GetHederWidth(num);
+                columnHeader.Tag = columnCode;
+                columnHeader.Width = this.GetHederWidth(columnCode);
                 this.FileListView.Columns.Add(columnHeader);
             }
             this.FileListView.Refresh();
@@ -498,59 +497,59 @@ namespace VoiceWriting {
         /// </summary>
         private void SetPlayFileStatus(string strFiieName, StatusType type) {
             CommonSource.AppResources instance = CommonSource.AppResources.GetInstance();
-            int num = 0;
-            while (num < this.FileListView.Items.Count) {
-                if (this.FileListView.Items[num].Name.CompareTo(strFiieName) == 0) {
+            int itemIndex = 0;
+            while (itemIndex < this.FileListView.Items.Count) {
+                if (this.FileListView.Items[itemIndex].Name.CompareTo(strFiieName) == 0) {
                     break;
                 }
-                num++;
+                itemIndex++;
             }
-            if (num >= this.FileListView.Items.Count) {
+            if (itemIndex >= this.FileListView.Items.Count) {
                 this.FileListView.Invalidate();
                 return;
             }
-            int num2 = 0;
-            while (num2 < this.FileListView.Columns.Count) {
+            int statusColumnIndex = 0;
+            while (statusColumnIndex < this.FileListView.Columns.Count) {
                 // The cast needs every column Tag to hold a boxed int, which SetListColumn always
                 // sets.
-                if ((int)this.FileListView.Columns[num2].Tag == 208) {
+                if ((int)this.FileListView.Columns[statusColumnIndex].Tag == 208) {
                     break;
                 }
-                num2++;
+                statusColumnIndex++;
             }
-            if (num2 >= this.FileListView.Columns.Count) {
+            if (statusColumnIndex >= this.FileListView.Columns.Count) {
                 this.FileListView.Invalidate();
-                this.FileListView.EnsureVisible(num);
+                this.FileListView.EnsureVisible(itemIndex);
                 return;
             }
-            int num3 = 0;
+            int i = 0;
             if (0 < this.FileListView.Items.Count) {
                 do {
-                    this.FileListView.Items[num3].SubItems[num2].Text = string.Empty;
-                    num3++;
-                } while (num3 < this.FileListView.Items.Count);
+                    this.FileListView.Items[i].SubItems[statusColumnIndex].Text = string.Empty;
+                    i++;
+                } while (i < this.FileListView.Items.Count);
             }
-            string text = string.Empty;
+            string statusText = string.Empty;
             if (type == StatusType.Play) {
                 VoicePlayer.PlayStatus status = this._player.Status;
                 if (status == VoicePlayer.PlayStatus.Play) {
-                    text = "再生中";
+                    statusText = "再生中";
                 } else {
                     if (status == VoicePlayer.PlayStatus.Pause) {
-                        text = "一時停止中";
+                        statusText = "一時停止中";
                     } else {
-                        text = "";
+                        statusText = "";
                     }
                 }
             } else if (type == StatusType.WaveEdit) {
             } else if (type == StatusType.Convert) {
-                text = "ファイル変換中";
+                statusText = "ファイル変換中";
             } else {
-                text = "";
+                statusText = "";
             }
-            this.FileListView.Items[num].SubItems[num2].Text = text;
+            this.FileListView.Items[itemIndex].SubItems[statusColumnIndex].Text = statusText;
             this.FileListView.Invalidate();
-            this.FileListView.EnsureVisible(num);
+            this.FileListView.EnsureVisible(itemIndex);
         }
 
         private void RefreshListContexstMenu() {
@@ -626,30 +625,30 @@ namespace VoiceWriting {
 
             if (files != null && files.Count > 0) {
                 this.FileHenkanListView.BeginUpdate();
-                foreach (string text in files) {
+                foreach (string filePath in files) {
                     try {
-                        PlayVoiceSound playVoiceSound = new PlayVoiceSound(base.Handle, text);
+                        PlayVoiceSound playVoiceSound = new PlayVoiceSound(base.Handle, filePath);
                         ListViewItem listViewItem = new ListViewItem();
-                        FileInfo fileInfo = new FileInfo(text);
-                        long num = fileInfo.Length / 1024L;
-                        string item = num.ToString("#,##0") + " KB";
+                        FileInfo fileInfo = new FileInfo(filePath);
+                        long sizeKB = fileInfo.Length / 1024L;
+                        string sizeText = sizeKB.ToString("#,##0") + " KB";
                         int bitsPerSec = playVoiceSound.BitsPerSec;
-                        int num2 = bitsPerSec / 1000;
-                        string item2 = num2.ToString("#,##0") + " Kbps";
-                        string item3 = string.Format("{0:f2}", (double)playVoiceSound.SamplesPerSec / 1000.0) + " KHz";
+                        int bitrateKbps = bitsPerSec / 1000;
+                        string bitrateText = bitrateKbps.ToString("#,##0") + " Kbps";
+                        string sampleRateText = string.Format("{0:f2}", (double)playVoiceSound.SamplesPerSec / 1000.0) + " KHz";
                         List<string> list = new List<string>();
-                        list.Add(item);
+                        list.Add(sizeText);
                         list.Add(CommonSource.VoiceSoundUtil.GetPlayCounterText(playVoiceSound.SamplesPerSec, playVoiceSound.TotalTime));
                         DateTime lastWriteTime = fileInfo.LastWriteTime;
                         // This fixed format ignores the current culture, unlike the date column in
                         // the main file list.
                         list.Add(lastWriteTime.ToString("yyyy/MM/dd/ HH:mm"));
-                        list.Add(item2);
-                        list.Add(item3);
+                        list.Add(bitrateText);
+                        list.Add(sampleRateText);
                         int bitsPerSample = playVoiceSound.BitsPerSample;
                         list.Add(bitsPerSample.ToString() + " bit");
-                        listViewItem.Name = text;
-                        listViewItem.Text = Path.GetFileName(text);
+                        listViewItem.Name = filePath;
+                        listViewItem.Text = Path.GetFileName(filePath);
                         listViewItem.SubItems.AddRange(list.ToArray());
                         this.FileHenkanListView.Items.Add(listViewItem);
                     } catch (Exception ex) {
@@ -710,19 +709,19 @@ namespace VoiceWriting {
                 PlayVoiceSound playVoiceSound = new PlayVoiceSound(base.Handle, file);
                 ListViewItem listViewItem = new ListViewItem();
                 FileInfo fileInfo = new FileInfo(file);
-                long num = fileInfo.Length / 1024L;
-                string item = num.ToString("#,##0") + " KB";
+                long sizeKB = fileInfo.Length / 1024L;
+                string sizeText = sizeKB.ToString("#,##0") + " KB";
                 int bitsPerSec = playVoiceSound.BitsPerSec;
-                int num2 = bitsPerSec / 1000;
-                string item2 = num2.ToString("#,##0") + " Kbps";
-                string item3 = string.Format("{0:f2}", (double)playVoiceSound.SamplesPerSec / 1000.0) + " KHz";
+                int bitrateKbps = bitsPerSec / 1000;
+                string bitrateText = bitrateKbps.ToString("#,##0") + " Kbps";
+                string sampleRateText = string.Format("{0:f2}", (double)playVoiceSound.SamplesPerSec / 1000.0) + " KHz";
                 List<string> list = new List<string>();
-                list.Add(item);
+                list.Add(sizeText);
                 list.Add(CommonSource.VoiceSoundUtil.GetPlayCounterText(playVoiceSound.SamplesPerSec, playVoiceSound.TotalTime));
                 DateTime lastWriteTime = fileInfo.LastWriteTime;
                 list.Add(lastWriteTime.ToString("yyyy/MM/dd/ HH:mm"));
-                list.Add(item2);
-                list.Add(item3);
+                list.Add(bitrateText);
+                list.Add(sampleRateText);
                 int bitsPerSample = playVoiceSound.BitsPerSample;
                 list.Add(bitsPerSample.ToString() + " bit");
                 listViewItem.Name = file;

@@ -100,9 +100,9 @@ namespace VoiceWriting
 		        // the control.
 		        if (!control.Enabled && !m_IsToolTipShown) {
 		            // コントロールが無効な場合
-		            string text = toolTip1.GetToolTip(control);
+		            string toolTipText = toolTip1.GetToolTip(control);
 		            System.Drawing.Point toolTipPoint = new System.Drawing.Point(control.Width / 2, control.Height / 2);    
-		            toolTip1.Show(text, control, toolTipPoint, toolTip1.AutoPopDelay);      // ツールチップを表示
+		            toolTip1.Show(toolTipText, control, toolTipPoint, toolTip1.AutoPopDelay);      // ツールチップを表示
 		            m_IsToolTipShown = true;
 		        }
 		    }else{
