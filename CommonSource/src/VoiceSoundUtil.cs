@@ -20,7 +20,7 @@ namespace CommonSource{
 				// Ten times log10 of the level relative to Int16.MaxValue, shifted by 30 and
 				// scaled to 0..100. For example, 32767 gives 0+30 → 100, and 32 gives about
 				// -30.1+30 → about 0.
-				retLv = (Int64)((Math.Log10((double)soundLv / (double)Int16.MaxValue) * (double)10 + 30) * 100 / 30);
+				retLv = (Int64)((Math.Log10((double)soundLv / (double)Int16.MaxValue) * 10 + 30) * 100 / 30);
 			}
 
 			//サウンドレベルの有効値を越えている場合丸める

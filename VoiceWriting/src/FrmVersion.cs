@@ -126,10 +126,9 @@ namespace VoiceWriting
         /// </summary>
         private void DisposeComponents()
         {
-            IContainer container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
 

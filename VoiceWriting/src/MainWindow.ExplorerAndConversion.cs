@@ -204,11 +204,10 @@ namespace VoiceWriting {
 
         [return: MarshalAs(UnmanagedType.U1)]
         private bool openNodeWithPath(string path) {
-            TreeView folderTreeView = this.FolderTreeView;
             bool result;
             try {
-                folderTreeView.BeginUpdate();
-                TreeNodeCollection nodes = folderTreeView.Nodes;
+                this.FolderTreeView.BeginUpdate();
+                TreeNodeCollection nodes = this.FolderTreeView.Nodes;
                 TreeNode treeNode = null;
                 string[] segments = path.Split(new char[] { '\\', Path.DirectorySeparatorChar });
                 // Mono: a path from the root "/" starts at the root node "/".
@@ -234,22 +233,21 @@ namespace VoiceWriting {
                     }
                 }
                 if (treeNode != null) {
-                    folderTreeView.SelectedNode = treeNode;
+                    this.FolderTreeView.SelectedNode = treeNode;
                     result = true;
                     return result;
                 }
             } finally {
-                folderTreeView.EndUpdate();
+                this.FolderTreeView.EndUpdate();
             }
             result = false;
             return result;
         }
 
         private void RefreshTreeContexstMenu() {
-            InternalClipboard internalClipboard = this.m_interClipboard;
             // Paste in the folder tree accepts both copied files and copied folders, while the
             // file list accepts only files.
-            if (internalClipboard.Operation != null && (internalClipboard.Operation.GetType() == typeof(CopyFiles) || this.m_interClipboard.Operation.GetType() == typeof(CopyFolders))) {
+            if (this.m_interClipboard.Operation != null && (this.m_interClipboard.Operation.GetType() == typeof(CopyFiles) || this.m_interClipboard.Operation.GetType() == typeof(CopyFolders))) {
                 this.FolderPasteToolStripMenuItem.Enabled = true;
                 this.PutMenuItem.Enabled = true;
             } else {
@@ -553,8 +551,7 @@ namespace VoiceWriting {
         }
 
         private void RefreshListContexstMenu() {
-            InternalClipboard internalClipboard = this.m_interClipboard;
-            if (internalClipboard.Operation != null && internalClipboard.Operation.GetType() == typeof(CopyFiles)) {
+            if (this.m_interClipboard.Operation != null && this.m_interClipboard.Operation.GetType() == typeof(CopyFiles)) {
                 this.FilePasteToolStripMenuItem.Enabled = true;
                 this.PutMenuItem.Enabled = true;
             } else {

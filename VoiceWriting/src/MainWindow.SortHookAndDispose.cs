@@ -201,7 +201,7 @@ namespace VoiceWriting
 					MessageBox.Show("音声ファイルを選択して下さい。", "警告メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Warning);					
 					return;
 				}
-				int nPos = (int)VoiceSoundUtil.ConvSecondToZoomRange((nF / (double) 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
+				int nPos = (int)VoiceSoundUtil.ConvSecondToZoomRange((nF / 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
 				this.axVSTimeSliderEx1.ZoomWindowPos = this.axVSTimeSliderEx1.ZoomWindowPos + (uint)nPos;
 				this.axVSTimeSliderEx1_PosChanged(this,null);
 				this.axVSTimeSliderEx1_ZoomWindowChanged(this,null);
@@ -235,7 +235,7 @@ namespace VoiceWriting
 					MessageBox.Show("音声ファイルを選択して下さい。", "警告メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Warning);					
 					return;
 				}
-				int nPos = (int)VoiceSoundUtil.ConvSecondToZoomRange((nF / (double) 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
+				int nPos = (int)VoiceSoundUtil.ConvSecondToZoomRange((nF / 1000.0),(int)VoiceSoundUtil.MS_PER_HOUR,m_Sound.SamplesPerSec,m_Sound.TotalTime);
 				// A shift larger than ZoomWindowPos stops at 0.
 				this.axVSTimeSliderEx1.ZoomWindowPos = this.axVSTimeSliderEx1.ZoomWindowPos - Math.Min(this.axVSTimeSliderEx1.ZoomWindowPos, (uint)nPos);
 				this.axVSTimeSliderEx1_PosChanged(this,null);
