@@ -295,21 +295,17 @@ namespace VoiceWriting.Tests
 		public void FoldersAreCopiedAndUndoneButDrivesCannotBeCut()
 		{
 			TreeView tree = Tree;
-			ShowFolder(fx.Music);
-			Click("FolderCopyToolStripMenuItem");
-			ShowFolder(fx.Empty);
-			Click("FolderPasteToolStripMenuItem");
-			Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
-			Click("ResetMenuItem");
-			Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
-			// 編集メニューの貼り付けも元に戻せる
-			ShowFolder(fx.Music);
-			Click("CopyMenuItem");
-			ShowFolder(fx.Empty);
-			Click("PutMenuItem");
-			Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
-			Click("ResetMenuItem");
-			Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
+			// フォルダーのメニューでも編集メニューでも、貼り付けは元に戻せる
+			foreach (string[] copyPaste in new[] { new[] { "FolderCopyToolStripMenuItem", "FolderPasteToolStripMenuItem" }, new[] { "CopyMenuItem", "PutMenuItem" } })
+			{
+				ShowFolder(fx.Music);
+				Click(copyPaste[0]);
+				ShowFolder(fx.Empty);
+				Click(copyPaste[1]);
+				Assert.True(File.Exists(Path.Combine(fx.Empty, "music", "a.wav")));
+				Click("ResetMenuItem");
+				Assert.False(Directory.Exists(Path.Combine(fx.Empty, "music")));
+			}
 			// 自分の中への貼り付けは断られる
 			ShowFolder(fx.Music);
 			Assert.NotNull(NextDialogCaption(() => Click("FolderPasteToolStripMenuItem")));
