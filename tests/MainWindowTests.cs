@@ -738,6 +738,13 @@ namespace VoiceWriting.Tests
 			Click("KeySettingMenuItem");
 			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
 
+			// Shift も押したままの Ctrl+Space は既定の Ctrl+Space ではない
+			Action<int> shift = msg => { Message m = Message.Create(w.Handle, msg, (IntPtr)Keys.ShiftKey, IntPtr.Zero); hook.PreFilterMessage(ref m); };
+			shift(0x100);
+			press(Keys.ControlKey, Keys.Space, false);
+			shift(0x101);
+			Assert.Equal(VoicePlayer.PlayStatus.Idle, Get<VoicePlayer>("_player").Status);
+
 			// 既定の Ctrl+Space で再生、Shift+PageDown（既定表の名前は PageDown、Mono の Keys 名は Next）で範囲の縮小
 			press(Keys.ControlKey, Keys.Space, false);
 			Assert.Equal(VoicePlayer.PlayStatus.Play, Get<VoicePlayer>("_player").Status);

@@ -386,11 +386,11 @@ namespace VoiceWriting
 					}
 					if(e.ShiftDown == true)
 					{
-						key = Keys.Shift;
+						key |= Keys.Shift;
 					}
 					if(e.ControlDown == true)
 					{
-						key = Keys.Control;
+						key |= Keys.Control;
 					}
 					//Shift-Ctrl-Altキーは、Alt,Shift,Controlの組み合わせに含まれるので、正規化する
 					if(e.KeyCode == Keys.LMenu || e.KeyCode == Keys.RMenu)
